@@ -1,0 +1,157 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace MultiBay
+{
+	/// <summary>
+	/// Slot with the status button and number on its left edge and the device picture to their
+	/// right.
+	/// </summary>
+	public class RightSlot : Slot
+	{
+		private Button bStatus;
+		private Label lSlotNumber;
+		private PictureBox pbMicro;
+		private Label lSerial;
+		private IContainer components = null;
+		
+		public RightSlot() {
+			InitializeComponent();
+		}
+		
+		#region UserControl interface
+		
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null)) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.bStatus = new System.Windows.Forms.Button();
+			this.lSlotNumber = new System.Windows.Forms.Label();
+			this.pbMicro = new System.Windows.Forms.PictureBox();
+			this.lSerial = new System.Windows.Forms.Label();
+			((System.ComponentModel.ISupportInitialize)(this.pbMicro)).BeginInit();
+			this.SuspendLayout();
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RightSlot));
+			this.ilStatus.ImageStream = ((ImageListStreamer)(resources.GetObject("ilStatus.ImageStream")));
+			this.ilStatus.Images.SetKeyName(0, "ON.png");
+			this.ilStatus.Images.SetKeyName(1, "OFF.png");
+			// 
+			// bStatus
+			// 
+			this.bStatus.FlatAppearance.BorderSize = 0;
+			this.bStatus.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.bStatus.ImageIndex = 1;
+			this.bStatus.ImageList = this.ilStatus;
+			this.bStatus.Location = new System.Drawing.Point(0, 0);
+			this.bStatus.Name = "bStatus";
+			this.bStatus.Size = new System.Drawing.Size(30, 22);
+			this.bStatus.TabIndex = 2;
+			this.bStatus.UseVisualStyleBackColor = true;
+			this.bStatus.Click += new System.EventHandler(this.bStatus_Click);
+			// 
+			// lSlotNumber
+			// 
+			this.lSlotNumber.Anchor = ((AnchorStyles)(((AnchorStyles.Bottom | AnchorStyles.Left))));
+			this.lSlotNumber.Font = new System.Drawing.Font("Courier New", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+			this.lSlotNumber.Location = new System.Drawing.Point(0, 43);
+			this.lSlotNumber.Name = "lSlotNumber";
+			this.lSlotNumber.Size = new System.Drawing.Size(30, 22);
+			this.lSlotNumber.TabIndex = 3;
+			this.lSlotNumber.Text = "00";
+			this.lSlotNumber.TextAlign = ContentAlignment.MiddleCenter;
+			this.lSlotNumber.Click += new EventHandler(this.lSlotNumber_Click);
+			// 
+			// pbMicro
+			// 
+			this.pbMicro.Location = new System.Drawing.Point(31, 0);
+			this.pbMicro.Name = "pbMicro";
+			this.pbMicro.Size = new System.Drawing.Size(90, 39);
+			this.pbMicro.TabIndex = 4;
+			this.pbMicro.TabStop = false;
+			this.pbMicro.Visible = false;
+			this.pbMicro.Image = ((Image)(resources.GetObject("pbMicro.Image")));
+			this.pbMicro.Click += new EventHandler(this.pbMicro_Click);
+			// 
+			// lSerial
+			// 
+			this.lSerial.Font = new Font("Microsoft Sans Serif", 6F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+			this.lSerial.Location = new System.Drawing.Point(31, 38);
+			this.lSerial.Name = "lSerial";
+			this.lSerial.Size = new System.Drawing.Size(90, 10);
+			this.lSerial.TabIndex = 5;
+			this.lSerial.Text = "0000000000";
+			this.lSerial.TextAlign = ContentAlignment.BottomCenter;
+			this.lSerial.Visible = false;
+			this.lSerial.Click += new EventHandler(this.lSerial_Click);
+			// 
+			// RightSlot
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Controls.Add(this.lSerial);
+			this.Controls.Add(this.pbMicro);
+			this.Controls.Add(this.lSlotNumber);
+			this.Controls.Add(bStatus);
+			this.Name = "RightSlot";
+			this.Size = new System.Drawing.Size(120, 68);
+			this.SlotNumberChanged += new MultiBay.Slot.SlotNumberChangedHandler(this.RightSlot_SlotNumberChanged);
+			this.ActiveChanged += new MultiBay.Slot.ActiveChangedHandler(this.RightSlot_ActiveChanged);
+			this.DeviceSerialChanged += new MultiBay.Slot.DeviceSerialChangedHandler(this.RightSlot_DeviceSerialChanged);
+			((System.ComponentModel.ISupportInitialize)(this.pbMicro)).EndInit();
+			this.ResumeLayout(false);
+		}
+		#endregion
+		
+		private void RightSlot_ActiveChanged(object sender, ActiveChangedArgs e) {
+			// Image index 0 is ON.png and 1 is OFF.png.
+			int l = e.status ? 0 : 1;
+			if (bStatus.ImageIndex != l) bStatus.ImageIndex = l;
+		}
+		
+		private void RightSlot_SlotNumberChanged(object sender, SlotNumberChangedArgs e) {
+			lSlotNumber.Text = e.number.ToString();
+		}
+		
+		private void RightSlot_DeviceSerialChanged(object sender, DeviceSerialChangedArgs e)
+		{
+			// 0xFFFFFFFF means no device. Active follows device presence: assigning a serial turns
+			// the slot on, clearing it turns it off.
+			pbMicro.Visible = (e.serial != 0xFFFFFFFF);
+			lSerial.Visible = pbMicro.Visible;
+			lSerial.Text = e.serial.ToString();
+			
+			Active = pbMicro.Visible;
+		}
+		void bStatus_Click(object sender, EventArgs e)
+		{
+			Active = !Active;
+		}
+		
+		/// <summary>
+		/// Clicks on child controls do not raise the parent's Click, so they are re-raised as the
+		/// slot's own click.
+		/// </summary>
+		void pbMicro_Click(object sender, EventArgs e)
+		{
+			OnClick(null);
+		}
+		
+		void lSlotNumber_Click(object sender, EventArgs e)
+		{
+			OnClick(null);
+		}
+		
+		void lSerial_Click(object sender, EventArgs e)
+		{
+			OnClick(null);
+		}
+	}
+}

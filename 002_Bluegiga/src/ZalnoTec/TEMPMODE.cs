@@ -1,0 +1,11 @@
+namespace ZalnoTec
+{
+    /// <summary>
+    /// Unit used for displaying temperatures.
+    /// </summary>
+    public enum TEMPMODE
+    {
+        CELSIUS,
+        FAHRENHEIT
+    }
+}
