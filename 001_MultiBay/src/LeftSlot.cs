@@ -105,9 +105,9 @@ namespace MultiBay
 			this.Controls.Add(this.lSerial);
 			this.Name = "LeftSlot";
 			this.Size = new System.Drawing.Size(120, 68);
-			this.SlotNumberChanged += new MultiBay.Slot.SlotNumberChangedHandler(this.LeftSlot_SlotNumberChanged);
-			this.ActiveChanged += new MultiBay.Slot.ActiveChangedHandler(this.LeftSlot_ActiveChanged);
-			this.DeviceSerialChanged += new MultiBay.Slot.DeviceSerialChangedHandler(this.LeftSlot_DeviceSerialChanged);
+			this.SlotNumberChanged += new global::MultiBay.Slot.SlotNumberChangedHandler(this.LeftSlot_SlotNumberChanged);
+			this.ActiveChanged += new global::MultiBay.Slot.ActiveChangedHandler(this.LeftSlot_ActiveChanged);
+			this.DeviceSerialChanged += new global::MultiBay.Slot.DeviceSerialChangedHandler(this.LeftSlot_DeviceSerialChanged);
 			((System.ComponentModel.ISupportInitialize)(this.pbMicro)).EndInit();
 			this.ResumeLayout(false);
 		}

@@ -102,9 +102,9 @@ namespace MultiBay
 			this.Controls.Add(bStatus);
 			this.Name = "RightSlot";
 			this.Size = new System.Drawing.Size(120, 68);
-			this.SlotNumberChanged += new MultiBay.Slot.SlotNumberChangedHandler(this.RightSlot_SlotNumberChanged);
-			this.ActiveChanged += new MultiBay.Slot.ActiveChangedHandler(this.RightSlot_ActiveChanged);
-			this.DeviceSerialChanged += new MultiBay.Slot.DeviceSerialChangedHandler(this.RightSlot_DeviceSerialChanged);
+			this.SlotNumberChanged += new global::MultiBay.Slot.SlotNumberChangedHandler(this.RightSlot_SlotNumberChanged);
+			this.ActiveChanged += new global::MultiBay.Slot.ActiveChangedHandler(this.RightSlot_ActiveChanged);
+			this.DeviceSerialChanged += new global::MultiBay.Slot.DeviceSerialChangedHandler(this.RightSlot_DeviceSerialChanged);
 			((System.ComponentModel.ISupportInitialize)(this.pbMicro)).EndInit();
 			this.ResumeLayout(false);
 		}
