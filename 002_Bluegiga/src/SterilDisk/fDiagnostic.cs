@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using SterilDisk.Devices;
 using TelnoNia;
 using SolnoRel;
 
