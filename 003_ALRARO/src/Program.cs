@@ -103,13 +103,13 @@ namespace ALRARO
             try
             {
                 string d = "";
-                // Builds the folder of the running executable by dropping the last 8 characters of
-                // its path, then re-joining every piece with a trailing backslash. Example:
-                // "C:\Tools\JCS.exe" minus 8 gives "C:\Tools\", which splits to "C:", "Tools", ""
+                // Builds the folder of the running executable by dropping the last 10 characters of
+                // its path ("ALRARO.exe"), then re-joining every piece with a trailing backslash. Example:
+                // "C:\Tools\ALRARO.exe" minus 10 gives "C:\Tools\", which splits to "C:", "Tools", ""
                 // and rejoins as "C:\Tools\\".
-                for (int i = 0; i < Environment.GetCommandLineArgs()[0].Remove(Environment.GetCommandLineArgs()[0].Length - 8).Split('\\').Length; i++)
+                for (int i = 0; i < Environment.GetCommandLineArgs()[0].Remove(Environment.GetCommandLineArgs()[0].Length - 10).Split('\\').Length; i++)
                 {
-                    d += Environment.GetCommandLineArgs()[0].Remove(Environment.GetCommandLineArgs()[0].Length - 8).Split('\\')[i] + @"\";
+                    d += Environment.GetCommandLineArgs()[0].Remove(Environment.GetCommandLineArgs()[0].Length - 10).Split('\\')[i] + @"\";
                 }
                 File.WriteAllText(d + @"" + log, output + " \r\n" + cmd + " \r\n" + Environment.GetCommandLineArgs()[0] + " \r\n" + JCS.OSVersionInfo.MajorVersion.ToString() + "." + JCS.OSVersionInfo.MinorVersion.ToString());
             }
