@@ -6,7 +6,7 @@ input report (report id 0, logger serial as a little-endian 32-bit word, tempera
 Celsius as a little-endian float) per logger every interval. Each simulated logger goes through
 a steam cycle: heats from 25 to 121 degrees, holds, cools; the loggers start 30 s apart.
 
-    python3 dongle.py [--loggers 2] [--interval 1] [--first-serial 5000001]
+    python3 dongle.py [--loggers 2] [--interval 1] [--first-serial 1200000101]
 """
 import argparse, os, socket, socketserver, struct, threading, time
 
@@ -50,7 +50,7 @@ if __name__ == '__main__':
     p = argparse.ArgumentParser()
     p.add_argument('--loggers', type=int, default=2)
     p.add_argument('--interval', type=float, default=1.0)
-    p.add_argument('--first-serial', type=int, default=5000001)
+    p.add_argument('--first-serial', type=int, default=1200000101)
     args = p.parse_args()
     port = int(os.environ.get('HID_STANDIN_PORT', '7532'))
     with Server(('127.0.0.1', port), Dongle) as s:
