@@ -279,6 +279,14 @@ namespace SolnoRel
             return true;
         }
 
+        public bool open(string Serial, UInt32 baud)
+        {
+            // The name is one that listDevices gives; the device is opened by its index there.
+            int device = Array.IndexOf(listDevices(), Serial);
+            if (device < 0) return false;
+            return open(device, baud);
+        }
+
         public bool close()
         {
             if (ftHandle != 0)
