@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using SolnoRel;
+using SterilDisk;
 using Xunit;
 
 public class SolnoRelTests
@@ -107,5 +111,46 @@ public class SolnoRelTests
         ts.size = (ushort)ts.baseContentSize; ts.flags = 0xC000;
         c.exchangePacket(ts, tr, 500);
         Assert.Equal(0xC000, tr.flags);
+    }
+
+    // Link, live temperature, a mission stopping after its duration, download and stop, as
+    // fSterilDisk runs them, through deviceUSB and the FTDI and logger stand-ins.
+    [Fact]
+    public void LinkStartDownloadStopWithTheLoggerStandIn()
+    {
+        string dir = AppDomain.CurrentDomain.BaseDirectory;
+        while (!Directory.Exists(Path.Combine(dir, "stubs/logger/bin"))) dir = Path.GetDirectoryName(dir);
+        string exe = Directory.GetFiles(Path.Combine(dir, "stubs/logger/bin"), "logger.exe", SearchOption.AllDirectories)[0];
+        Environment.SetEnvironmentVariable("FTDI_STANDIN_PORT", "7539");
+        Process logger = Process.Start(new ProcessStartInfo("mono", exe + " 7539") { UseShellExecute = false, RedirectStandardOutput = true });
+        try
+        {
+            logger.StandardOutput.ReadLine();
+            communication c = new communication();
+            c.setReaderPort(new deviceAutodetect().get());
+            SterilDiskDevice sdd = new SterilDiskDevice();
+            sdd.setCommunication(c);
+            sdd.connect(true);
+            Assert.Equal(SterilDiskDeviceType.STERILDISK, sdd.type);
+            Assert.True(sdd.BatteryLevel > 3);
+            SterilDiskRead r = new SterilDiskRead();
+            sdd.getCurrentRead(r);
+            Assert.InRange(sdd.countsToCelsius(r.value), 19f, 30f);
+
+            SterilDiskMission m = new SterilDiskMission { epoch = DateTime.Now, period = 1, stop = 3 };
+            sdd.startMission(m);
+            Thread.Sleep(4000);
+            sdd.getMission(m);
+            Assert.Equal(SterilDiskMission.ACQ_FLAG_STARTED | SterilDiskMission.ACQ_FLAG_STOPPED, m.flags);
+            sdd.updateAcqCount();
+            Assert.True(sdd.download(false));
+            Assert.Equal(3u, sdd.TotalAcq);
+            Assert.InRange(sdd.countsToCelsius(sdd.getLoggedReading(2)), 19f, 30f);
+            Assert.Equal(0xFFFF, sdd.getLoggedReading(3));
+            Assert.NotEqual(0, sdd.stopMission() & SterilDiskMission.ACQ_FLAG_STOPPED);
+        }
+        finally { logger.Kill(); logger.WaitForExit(); }
+        // With no logger answering, linking finds no reader.
+        Assert.Null(new deviceAutodetect().get());
     }
 }
