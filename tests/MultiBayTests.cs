@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using MultiBay;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     public class MultiBayTests
