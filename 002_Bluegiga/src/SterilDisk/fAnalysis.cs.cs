@@ -251,6 +251,7 @@ namespace SterilDisk
 				// The time step is computed from this reading and applied after T is built, so
 				// each row carries its own start time. When the loop ends, `when` is one step past
 				// the last reading, and the F0 window runs from mission start up to that point.
+				lvData.BeginUpdate();
 				for (int i=0; i<SDD.TotalAcq; i++)
 				{
 					T = new ZalnoTec.TEMPERATURE(when, SDD.countsToCelsius(SDD.getLoggedReading((UInt16)i)));
@@ -276,6 +277,7 @@ namespace SterilDisk
 					if ((i==0)||(T.c<Min.c))
 						Min=T;
 				}
+				lvData.EndUpdate();
 				lVF0.Text = SDD.F0(0, (float)(when - SDD.currentMission.epoch.AddSeconds(SDD.currentMission.start)).TotalSeconds, 
 					F0Z, F0N, F0Min).ToString("##0.##");
 				lVMin.Text=Min.ToString(TM);
