@@ -69,8 +69,8 @@ namespace Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "analysis" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            Fake(dir, 1000000123, 780, 12000, new DateTime(2024, 3, 4, 9, 0, 0));   // 40 → 140 → 72 °C
-            Fake(dir, 1000000456, 0, 7380, new DateTime(2024, 3, 5, 10, 30, 0));    // 20 → 100 °C
+            Fake(dir, 1000000123, 9500, 9800, new DateTime(2024, 3, 4, 9, 0, 0));   // 131 → 140 °C
+            Fake(dir, 1000000456, 0, 300, new DateTime(2024, 3, 4, 9, 30, 0));     // 20 → 24 °C
             ApplicationSettingsBase s = (ApplicationSettingsBase)typeof(fArchive).Assembly.GetType("SterilDisk.Properties.Settings").GetProperty("Default").GetValue(null, null);
             s["DataPath"] = dir;
             s["TempMode"] = 0;
@@ -135,7 +135,7 @@ namespace Tests
             byte[] whole = Paint(chart);
             Find<ComboBox>(fa, "cbData").SelectedIndex = 1;
             ListView lv = Find<ListView>(fa, "lvData");
-            Assert.Equal(7380, lv.Items.Count);
+            Assert.Equal(300, lv.Items.Count);
             lv.Items[0].Selected = lv.Items[30].Selected = true;
             lv.ContextMenuStrip.Items["zoomToolStripMenuItem"].PerformClick();
             Assert.NotEqual(whole, Paint(chart));
