@@ -133,9 +133,9 @@ class Logger
         DateTime calibrated = born.Date.AddDays(-30);
         Put(44, BitConverter.GetBytes((uint)(calibrated - E2Epoch).TotalSeconds));
         Put(48, BitConverter.GetBytes((uint)(calibrated.AddYears(1) - E2Epoch).TotalSeconds));
-        // Diagnostic block as DIAGNOSTIC.reset leaves it: no time counted, lowest and highest
-        // count not yet seen.
-        Put(244, new byte[] { 0, 0, 0, 0 });
+        // Diagnostic block as DIAGNOSTIC_NTC.reset leaves it: no time counted, default
+        // thresholds, lowest and highest count not yet seen.
+        Put(244, new byte[] { 0, 0, 0, 0, 0x80, 0x0D, 0xFF, 0xFF });
         Put(252, new byte[] { 0xFF, 0xFF, 0, 0 });
         Put(512, BitConverter.GetBytes((ushort)address));
         Put(514, new byte[16 + 490]);

@@ -431,7 +431,7 @@ namespace SterilDisk
                                     lStatus.Text = locRM.GetString("strStatus")+": ";
                         }
                         else
-                            if (sdm.time > sdm.start)
+                            if (sdm.time >= sdm.start)
                                 lStatus.Text = locRM.GetString("strStatus")+": " + locRM.GetString("strRecording");
                             else
                                 lStatus.Text = locRM.GetString("strStatus")+": "+locRM.GetString("strWaiting")+" "+sdm.epoch.AddSeconds(sdm.start).ToString();
