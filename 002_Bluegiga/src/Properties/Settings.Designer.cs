@@ -13,6 +13,15 @@ namespace SterilDisk.Properties {
             }
         }
         
+        // Mono's settings provider writes a setting that still holds its default as an empty
+        // value, which reads back as "" for a string and DateTime.MinValue for a date. Setting
+        // each value to itself first makes the save write the value.
+        public override void Save() {
+            foreach (global::System.Configuration.SettingsPropertyValue value in this.PropertyValues)
+                value.PropertyValue = value.PropertyValue;
+            base.Save();
+        }
+        
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
