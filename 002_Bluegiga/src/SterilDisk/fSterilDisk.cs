@@ -123,6 +123,7 @@ namespace SterilDisk
                     OnlineUpdater = new TelnoNia.TelnoNiaUpdate("SterilDisk", new TelnoNia.TelnoNiaUpdate.VersionNumber(Name.Version.Major, Name.Version.Minor, Name.Version.Build, Name.Version.Revision));
                     SterilDisk.Properties.Settings.Default.LastUpdateCheck = DateTime.Now;
                     SterilDisk.Properties.Settings.Default.Save();
+                    if (!OnlineUpdater.Check()) OnlineUpdater = null;
                 }
                 finally
                 {
@@ -139,32 +140,16 @@ namespace SterilDisk
             // provare qui ad aggiornare
             if (OnlineUpdater != null)
             {
-                // The check runs on a thread-pool thread, so a server or name that does not answer
-                // does not hold back the main window. It starts here, once the form has a handle
-                // for checkTerminated to show the dialog through.
-                delegateCheck = new DelegateBool(OnlineUpdater.Check);
-                delegateCheck.BeginInvoke(new AsyncCallback(checkTerminated), null);
+                // Si' ok, fai diaolog
+                OnlineUpdate Dialog = new OnlineUpdate(OnlineUpdater);
+                if (Dialog.ShowDialog() == DialogResult.OK)
+                {
+                    OnlineUpdater.Update();
+                    // The app exits after starting the update, presumably so the update can
+                    // replace the files it is running from.
+                    Application.Exit();
+                } 
             }
-		}
-
-        private delegate bool DelegateBool();
-        DelegateBool delegateCheck;
-        private void checkTerminated(System.IAsyncResult iar)
-        {
-            if (delegateCheck.EndInvoke(iar)) BeginInvoke(new DelegateVoid(showUpdate));
-        }
-
-        private void showUpdate()
-        {
-            // Si' ok, fai diaolog
-            OnlineUpdate Dialog = new OnlineUpdate(OnlineUpdater);
-            if (Dialog.ShowDialog() == DialogResult.OK)
-            {
-                OnlineUpdater.Update();
-                // The app exits after starting the update, presumably so the update can
-                // replace the files it is running from.
-                Application.Exit();
-            } 
 		}
 
         private void btnClose_Click(object sender, EventArgs e)
