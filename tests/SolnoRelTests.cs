@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using SolnoRel;
 using SterilDisk;
 using Xunit;
@@ -115,17 +117,23 @@ public class SolnoRelTests
 
     // Link, live temperature, a mission stopping after its duration, download and stop, as
     // fSterilDisk runs them, through deviceUSB and the FTDI and logger stand-ins.
-    [Fact]
-    public void LinkStartDownloadStopWithTheLoggerStandIn()
+    static Process StartLogger(string port)
     {
         string dir = AppDomain.CurrentDomain.BaseDirectory;
         while (!Directory.Exists(Path.Combine(dir, "stubs/logger/bin"))) dir = Path.GetDirectoryName(dir);
         string exe = Directory.GetFiles(Path.Combine(dir, "stubs/logger/bin"), "logger.exe", SearchOption.AllDirectories)[0];
-        Environment.SetEnvironmentVariable("FTDI_STANDIN_PORT", "7539");
-        Process logger = Process.Start(new ProcessStartInfo("mono", exe + " 7539") { UseShellExecute = false, RedirectStandardOutput = true });
+        Environment.SetEnvironmentVariable("FTDI_STANDIN_PORT", port);
+        Process logger = Process.Start(new ProcessStartInfo("mono", exe + " " + port) { UseShellExecute = false, RedirectStandardOutput = true });
+        logger.StandardOutput.ReadLine();
+        return logger;
+    }
+
+    [Fact]
+    public void LinkStartDownloadStopWithTheLoggerStandIn()
+    {
+        Process logger = StartLogger("7539");
         try
         {
-            logger.StandardOutput.ReadLine();
             communication c = new communication();
             c.setReaderPort(new deviceAutodetect().get());
             SterilDiskDevice sdd = new SterilDiskDevice();
@@ -148,9 +156,36 @@ public class SolnoRelTests
             Assert.InRange(sdd.countsToCelsius(sdd.getLoggedReading(2)), 19f, 30f);
             Assert.Equal(0xFFFF, sdd.getLoggedReading(3));
             Assert.NotEqual(0, sdd.stopMission() & SterilDiskMission.ACQ_FLAG_STOPPED);
+            c.getReaderPort().close();
         }
         finally { logger.Kill(); logger.WaitForExit(); }
-        // With no logger answering, linking finds no reader.
-        Assert.Null(new deviceAutodetect().get());
+    }
+
+    // Connect on the main window links the logger and shows its serial, type and temperature;
+    // Unlink drops it; with no logger answering, Connect shows the no-device error.
+    [Fact]
+    public void MainWindowLinksAndUnlinksTheLogger()
+    {
+        System.Configuration.ApplicationSettingsBase s = (System.Configuration.ApplicationSettingsBase)typeof(fSterilDisk).Assembly.GetType("SterilDisk.Properties.Settings").GetProperty("Default").GetValue(null, null);
+        s["LastUpdateCheck"] = DateTime.Now;
+        s.Save();
+        Process logger = StartLogger("7538");
+        fSterilDisk f = new fSterilDisk();
+        Func<string, Control> c = n => (Control)typeof(fSterilDisk).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        try
+        {
+            f.Show();
+            ((Button)c("bConnect")).PerformClick();
+            Assert.StartsWith("SterilDisk (1000012345)", c("lType").Text);
+            Assert.EndsWith("°C", c("lTemp").Text);
+            Assert.True(c("bStart").Enabled);
+            ((Button)c("bConnect")).PerformClick();
+            Assert.False(c("bStart").Enabled);
+        }
+        finally { logger.Kill(); logger.WaitForExit(); }
+        ((Button)c("bConnect")).PerformClick();
+        Assert.True(c("lbError").Visible);
+        Assert.False(c("bStart").Enabled);
+        f.Close();
     }
 }
