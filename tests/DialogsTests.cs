@@ -10,7 +10,6 @@ using Xunit;
 
 namespace Tests
 {
-    [Collection("Windows")]
     public class DialogsTests
     {
         static T Find<T>(Control parent, string name) where T : Control

@@ -6,7 +6,6 @@ using Xunit;
 
 namespace Tests
 {
-    [Collection("Windows")]
     public class RegisterTests
     {
         [Fact]
