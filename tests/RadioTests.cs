@@ -12,7 +12,6 @@ using Xunit;
 
 namespace Tests
 {
-    [Collection("Windows")]
     public class RadioTests
     {
         static string Dir()
