@@ -21,9 +21,10 @@ namespace Tests
             return d;
         }
 
-        static void Pump(Form f, int ms)
+        // Lets the form run until done holds, 15 s at most.
+        static void Pump(Func<bool> done)
         {
-            for (DateTime end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; Thread.Sleep(20))
+            for (DateTime end = DateTime.Now.AddSeconds(15); DateTime.Now < end && !done(); Thread.Sleep(20))
                 Application.DoEvents();
         }
 
@@ -62,8 +63,8 @@ namespace Tests
                     using (fRadio f = new fRadio(ZalnoTec.TEMPMODE.CELSIUS, device, data, data, 10, 121.1, profiles, "", "", "", false, 0))
                     {
                         f.Show();
-                        Pump(f, 1500);
                         ListView lv = (ListView)f.Controls.Find("lvLoggers", true)[0];
+                        Pump(() => lv.Items.Count == 2 && lv.Items[0].SubItems.Count == 6 && lv.Items[0].SubItems[5].Text != "");
                         Assert.Equal(2, lv.Items.Count);
                         Assert.Contains("1200000101", lv.Items[0].Text);
                         Assert.Contains("Low OVERMAXT", lv.Items[0].SubItems[5].Text);
