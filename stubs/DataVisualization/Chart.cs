@@ -80,6 +80,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 		public int AddXY(double xValue, double yValue)
 		{
 			Add(new DataPoint(xValue, yValue));
+			Chart.changes++;
 			return Count - 1;
 		}
 	}
@@ -177,6 +178,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 			views.Add(new double[] { start, end });
 			start = viewStart;
 			end = viewEnd;
+			Chart.changes++;
 		}
 
 		// 0 goes back to the view before the first zoom, n undoes the last n zooms
@@ -188,6 +190,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 			start = views[views.Count - n][0];
 			end = views[views.Count - n][1];
 			views.RemoveRange(views.Count - n, n);
+			Chart.changes++;
 		}
 	}
 
@@ -290,7 +293,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
 				ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
 			Serializer = new ChartSerializer(this);
 			Printing = new PrintingManager(this);
+			// The real chart redraws when its data or view changes; here a timer looks for changes.
+			Timer t = new Timer();
+			t.Interval = 200;
+			t.Tick += delegate { if (seen != changes) { seen = changes; Invalidate(); } };
+			t.Start();
+			Disposed += delegate { t.Dispose(); };
 		}
+
+		internal static int changes;
+		int seen = -1;
 
 		public ChartAreaCollection ChartAreas { get; internal set; } = new ChartAreaCollection();
 		public LegendCollection Legends { get; internal set; } = new LegendCollection();

@@ -70,6 +70,7 @@ namespace SterilDisk
 			readings = new List<ZalnoTec.TEMPERATURE>();
 			Series Serie = chart1.Series[0];
 			Serie.Name = SDD.serial.ToString("0000000000");
+			lvData.BeginUpdate();
 			for (int i = 0; i < SDD.TotalAcq; i++)
 			{
 				ushort counts = SDD.getLoggedReading((UInt16)i);
@@ -86,6 +87,7 @@ namespace SterilDisk
 					tick = 1.024;
 				when = when.AddSeconds(SDD.currentMission.period * tick);
 			}
+			lvData.EndUpdate();
 			end = when;
 			UpdateMarkers();
 

@@ -129,7 +129,6 @@ namespace SterilDisk
             foreach (PROFILES.ALARM a in Alarms[serial])
                 if (a.Check(rr) && a.Type != PROFILES.ALARM.ALARMTYPE.NONE) System.Media.SystemSounds.Exclamation.Play();
             AddPoint(serial, rr);
-            chart1.Invalidate();
             ShowLogger(serial);
             Save();
         }
