@@ -10,8 +10,8 @@ namespace SoftwareRegister
     public static class Utility
     {
         /// <summary>
-        /// Public half of the key that signs registration codes. The private half is the
-        /// vendor's alone, so codes can only come from the vendor.
+        /// Public half of the key that signs registration codes. The private half is not part of
+        /// this program, so no code can be made from it.
         /// </summary>
         private const string PublicKey = "<RSAKeyValue><Modulus>vnKG5ShYtC50u9gc3kByQEJMBbZuaKv1T4iowJ9JfIXA838l5y0M1RUZfnVsmLQDNk3wGQbWxGCSgFnnX6RYRFgGJh8PxGVssmG2fk8OYQHH8SC5wy1cc4cJBiwnKBORGpmeD50SUOupu/EYkkvj2GcwxnJVes6JZmZd0GUKK1ldCOqI46ulBUXWYTuQONJABYrbuj4KnZNKyYw6Efbvp16zXB2FAKMmdzksWNEIyoUOu5DqmHrYI/M2U7hGWrDAfJXp+UACGGzuD1nvK0zjNdRgXFpiYi+lxNCBXhM4oTWDsk+F8YgRLGmCXUJZ0KpfnfUbEpas5uQvNdMDFaqNbw==</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";
 
