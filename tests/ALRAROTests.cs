@@ -17,9 +17,7 @@ public class ALRAROTests
             File.WriteAllText(Path.Combine(dir, "Drivers", "usb", w, "x.inf"), "");
         }
         string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ALRARO.exe");
-        string stubs = AppDomain.CurrentDomain.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(stubs, "stubs")))
-            stubs = Path.GetDirectoryName(stubs);
+        string stubs = TestPlaces.Root();
         ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + exe + "\" \"/path=" + dir + "\" /driver=usb");
         psi.UseShellExecute = false;
         psi.WorkingDirectory = dir;

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using SterilDisk;
@@ -49,10 +48,7 @@ namespace Tests
             string root = Path.Combine(Path.GetTempPath(), "DialogsTestsServer"), app = Path.Combine(root, "app");
             Directory.CreateDirectory(app);
             File.WriteAllText(Path.Combine(app, "readme.txt"), "2.0");
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            string host = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
-            free.Stop();
+            string host = "http://127.0.0.1:" + TestPlaces.FreePort() + "/";
             TelnoNiaUpdate updater = new TelnoNiaUpdate("DialogsTests", new TelnoNiaUpdate.VersionNumber(1, 0, 0, 0));
             updater.host = new Uri(host);
             Directory.CreateDirectory(Path.Combine(root, updater.directory));

@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using SterilDisk;
@@ -33,12 +31,8 @@ namespace Tests
         [Fact]
         public void DongleReadingsShowAlarmAndAreRecordedToDrt()
         {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
+            int port = TestPlaces.FreePort();
+            string root = TestPlaces.Root();
             Environment.SetEnvironmentVariable("HID_STANDIN_PORT", port.ToString());
             Assert.Empty(USB_HID.getHidDevices());
 

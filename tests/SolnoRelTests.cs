@@ -119,9 +119,7 @@ public class SolnoRelTests
     // fSterilDisk runs them, through deviceUSB and the FTDI and logger stand-ins.
     static Process StartLogger(string port)
     {
-        string dir = AppDomain.CurrentDomain.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(dir, "stubs/logger/bin"))) dir = Path.GetDirectoryName(dir);
-        string exe = Directory.GetFiles(Path.Combine(dir, "stubs/logger/bin"), "logger.exe", SearchOption.AllDirectories)[0];
+        string exe = Directory.GetFiles(Path.Combine(TestPlaces.Root(), "stubs/logger/bin"), "logger.exe", SearchOption.AllDirectories)[0];
         Environment.SetEnvironmentVariable("FTDI_STANDIN_PORT", port);
         Process logger = Process.Start(new ProcessStartInfo("mono", exe + " " + port) { UseShellExecute = false, RedirectStandardOutput = true });
         logger.StandardOutput.ReadLine();

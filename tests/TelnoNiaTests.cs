@@ -21,7 +21,7 @@ public class TelnoNiaServers : IDisposable
     public TelnoNiaServers()
     {
         Directory.CreateDirectory(Root);
-        int httpPort = FreePort(), ftpPort = FreePort();
+        int httpPort = TestPlaces.FreePort(), ftpPort = TestPlaces.FreePort();
         http = Start("-m http.server " + httpPort + " --bind 127.0.0.1 --directory " + Root, httpPort);
         ftp = Start("-m pyftpdlib -i 127.0.0.1 -p " + ftpPort + " -w -d " + Root + " -u telnonia -P telnonia", ftpPort);
         foreach (TelnoNiaHTTP c in new TelnoNiaHTTP[] { new TelnoNiaUpdate(App), new TelnoNiaCalibration(App) })
@@ -33,15 +33,6 @@ public class TelnoNiaServers : IDisposable
         f.host = new Uri("ftp://127.0.0.1:" + ftpPort + "/");
         f.login = f.password = "telnonia";
         f.SaveConfiguration();
-    }
-
-    static int FreePort()
-    {
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return port;
     }
 
     static Process Start(string args, int port)
