@@ -15,7 +15,7 @@ namespace Tests
         static readonly DateTime Start = new DateTime(2026, 3, 2, 8, 0, 0);
 
         // A mission of decimal-count readings (tenths of a degree + 274), period 10 s, tick 1
-        static SterilDiskDevice Mission(params double[] celsius)
+        internal static SterilDiskDevice Mission(params double[] celsius)
         {
             SterilDiskDevice SDD = new SterilDiskDevice(true, false);
             SDD.serial = 1000012345;

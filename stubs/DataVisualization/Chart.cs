@@ -154,7 +154,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 	[Serializable]
 	public class Grid
 	{
-		public double Interval { get; set; }
+		double interval;
+		public double Interval { get { return interval; } set { interval = value; Chart.changes++; } }
 		public Color LineColor { get; set; } = Color.Black;
 		public ChartDashStyle LineDashStyle { get; set; } = ChartDashStyle.Solid;
 	}

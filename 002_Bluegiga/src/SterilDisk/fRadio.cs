@@ -187,7 +187,6 @@ namespace SterilDisk
             try
             {
                 List<string> lines = TableLines();
-                lines.Insert(0, locRM.GetString("strSerial") + ";" + locRM.GetString("strData") + ";" + locRM.GetString("strTemperature") + ";" + locRM.GetString("strF0"));
                 File.WriteAllLines(file, lines.ToArray());
                 MessageBox.Show(file, locRM.GetString("strRadioReport"));
             }
