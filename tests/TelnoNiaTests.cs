@@ -110,11 +110,14 @@ public class TelnoNiaTests : IClassFixture<TelnoNiaServers>
     {
         TelnoNiaFTP ftp = new TelnoNiaFTP(TelnoNiaServers.App);
         string local = Path.GetTempFileName();
-        File.WriteAllText(local, "report");
+        byte[] bytes = new byte[256];
+        for (int i = 0; i < bytes.Length; i++)
+            bytes[i] = (byte)i;
+        File.WriteAllBytes(local, bytes);
         Directory.CreateDirectory(Path.Combine(servers.Root, ftp.directory));
 
-        Assert.Equal(new Uri(ftp.host, ftp.directory + "/report.txt"), ftp.Upload(local, "report.txt"));
-        Assert.Equal("report", File.ReadAllText(Path.Combine(servers.Root, ftp.directory, "report.txt")));
+        Assert.Equal(new Uri(ftp.host, ftp.directory + "/report.bin"), ftp.Upload(local, "report.bin"));
+        Assert.Equal(bytes, File.ReadAllBytes(Path.Combine(servers.Root, ftp.directory, "report.bin")));
     }
 
     [Fact]

@@ -185,9 +185,7 @@ namespace TelnoNia
                 ftpRequest.UseBinary = true;
                 ftpRequest.UsePassive = true;
                 ftpRequest.Timeout = 20000;
-                StreamReader myFILE = new StreamReader(localFileName);
-                byte[] buffer = Encoding.UTF8.GetBytes(myFILE.ReadToEnd());
-                myFILE.Close();
+                byte[] buffer = File.ReadAllBytes(localFileName);
                 ftpRequest.ContentLength = buffer.Length;
                 Stream sendStream = ftpRequest.GetRequestStream();
                 sendStream.Write(buffer, 0, buffer.Length);
