@@ -71,7 +71,7 @@ namespace Tests
             Directory.CreateDirectory(dir);
             Fake(dir, 1000000123, 9500, 9800, new DateTime(2024, 3, 4, 9, 0, 0));   // 131 → 140 °C
             Fake(dir, 1000000456, 0, 300, new DateTime(2024, 3, 4, 9, 30, 0));     // 20 → 24 °C
-            ApplicationSettingsBase s = (ApplicationSettingsBase)typeof(fArchive).Assembly.GetType("SterilDisk.Properties.Settings").GetProperty("Default").GetValue(null, null);
+            ApplicationSettingsBase s = TestPlaces.Settings();
             s["DataPath"] = dir;
             s["TempMode"] = 0;
             s["PrintTable"] = false;

@@ -102,7 +102,7 @@ namespace Tests
             Assert.Equal(2, back.Items.Count);
 
             // the profile named in the settings, or one made of the F0 settings
-            ApplicationSettingsBase s = (ApplicationSettingsBase)typeof(ANALYSES).Assembly.GetType("SterilDisk.Properties.Settings").GetProperty("Default").GetValue(null, null);
+            ApplicationSettingsBase s = TestPlaces.Settings();
             s["Analysis"] = " DRY ";
             s.Save();
             ANALYSIS dry = back.Get();

@@ -164,7 +164,7 @@ public class SolnoRelTests
     [Fact]
     public void MainWindowLinksAndUnlinksTheLogger()
     {
-        System.Configuration.ApplicationSettingsBase s = (System.Configuration.ApplicationSettingsBase)typeof(fSterilDisk).Assembly.GetType("SterilDisk.Properties.Settings").GetProperty("Default").GetValue(null, null);
+        System.Configuration.ApplicationSettingsBase s = TestPlaces.Settings();
         s["LastUpdateCheck"] = DateTime.Now;
         s.Save();
         Process logger = StartLogger("7538");

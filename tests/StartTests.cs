@@ -26,7 +26,7 @@ namespace Tests
             PROFILES.PROFILES profiles = new PROFILES.PROFILES();
             profiles.Add(new PROFILES.PROFILE("Steam", 134, 3));
             profiles.Save(data);
-            ApplicationSettingsBase s = (ApplicationSettingsBase)typeof(fSterilDisk).Assembly.GetType("SterilDisk.Properties.Settings").GetProperty("Default").GetValue(null, null);
+            ApplicationSettingsBase s = TestPlaces.Settings();
             s["DataPath"] = data;
             s["ExportPath"] = "";
             s["Language"] = 1;
@@ -63,7 +63,7 @@ namespace Tests
         // The main window on a data folder; what runs opens modal windows, which are noted and closed.
         static List<Form> Opened(Action<fSterilDisk> run)
         {
-            ApplicationSettingsBase s = (ApplicationSettingsBase)typeof(fSterilDisk).Assembly.GetType("SterilDisk.Properties.Settings").GetProperty("Default").GetValue(null, null);
+            ApplicationSettingsBase s = TestPlaces.Settings();
             s["DataPath"] = Path.GetTempPath();
             s["LastUpdateCheck"] = DateTime.Now;
             s.Save();

@@ -1,9 +1,11 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 
-// Where the tests find the repository's stand-ins, and a free loopback port for a server.
+// Where the tests find the repository's stand-ins, a free loopback port for a server, and
+// SterilDisk's settings (an internal class of the program).
 static class TestPlaces
 {
     public static string Root()
@@ -20,5 +22,10 @@ static class TestPlaces
         int port = ((IPEndPoint)l.LocalEndpoint).Port;
         l.Stop();
         return port;
+    }
+
+    public static ApplicationSettingsBase Settings()
+    {
+        return (ApplicationSettingsBase)typeof(SterilDisk.fSterilDisk).Assembly.GetType("SterilDisk.Properties.Settings").GetProperty("Default").GetValue(null, null);
     }
 }
