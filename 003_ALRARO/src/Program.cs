@@ -62,7 +62,7 @@ namespace ALRARO
                 case "5.1": //XP
                 case "5.2": //XP x64 / Server 2003
                     {
-                        cmd += " /LM " + dr + "Windows XP\"";
+                        cmd = cmd.Replace(" /PATH ", " /LM /PATH ") + dr + "Windows XP\"";
                         break;
                     }
                 case "6.0": //Vista
