@@ -82,6 +82,9 @@ public class TelnoNiaTests : IClassFixture<TelnoNiaServers>
         Assert.True(update.StartDownloadLastVersion());
         for (int i = 0; i < 100 && !update.DownloadDone; i++)
             Thread.Sleep(100);
+        update.LastVersionInfo.Size++; // a package of another size than the version file gives
+        Assert.False(update.ExtractDownloadedLastVersion());
+        update.LastVersionInfo.Size--;
         Assert.True(update.ExtractDownloadedLastVersion());
         string setup = Path.Combine(Path.GetTempPath() + TelnoNiaServers.App + "_1_2_0_0", "Setup.exe");
         Assert.Equal(File.ReadAllBytes(Path.Combine(app, "Setup.exe")), File.ReadAllBytes(setup));

@@ -28,14 +28,17 @@ namespace TelnoNia
             {
                 // Download the zip file at the server with the serial as the name of the file, to a temporary local file name
                 if (!Download(serial + ".zip", fileName))
-                        return string.Empty;
+                {
+                    File.Delete(fileName);
+                    return string.Empty;
+                }
     
                 // Check that the serial is included in the calibration file
                 byte[] dataFile = File.ReadAllBytes(fileName);
                 uint id = BitConverter.ToUInt32(dataFile, 0);
-                if (id.ToString() != serial) return string.Empty;
+                if (id.ToString() != serial) { File.Delete(fileName); return string.Empty; }
             }
-            catch (Exception) { fileName = string.Empty; }
+            catch (Exception) { File.Delete(fileName); fileName = string.Empty; }
             return fileName;
         }
 

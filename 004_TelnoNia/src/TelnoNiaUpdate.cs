@@ -61,6 +61,7 @@ namespace TelnoNia
 
         private void DownloadFileCompletedCallback(Object sender, AsyncCompletedEventArgs e)
         {
+            if (e.Cancelled || e.Error != null) File.Delete(TemporaryFile);
             DownloadDone = true;
         }
 
@@ -144,6 +145,7 @@ namespace TelnoNia
 
             try
             {
+                if (webClient != null) webClient.Dispose();
                 webClient = new WebClient();
                 webClient.DownloadProgressChanged += DownloadProgress;
                 webClient.DownloadDataCompleted += DownloadCompleted;
@@ -157,7 +159,7 @@ namespace TelnoNia
                         webClient.DownloadFileAsync(new Uri(lastVersionInfo.Sources[i]), TemporaryFile);
                         return true;
                     }
-                    catch (Exception) { }
+                    catch (Exception) { File.Delete(TemporaryFile); }
                 }
             }
             catch (Exception) { return false; }
@@ -170,7 +172,7 @@ namespace TelnoNia
         /// <returns>True on success</returns>
         public bool ExtractDownloadedLastVersion()
         {
-            if (!File.Exists(TemporaryFile))
+            if (!File.Exists(TemporaryFile) || new FileInfo(TemporaryFile).Length != lastVersionInfo.Size)
                 return false;
             try
             {
@@ -180,6 +182,7 @@ namespace TelnoNia
                 FastZip fz = new FastZip();
                 fz.CreateEmptyDirectories = true;
                 fz.ExtractZip(TemporaryFile, ExecutePath, "");
+                File.Delete(TemporaryFile);
             }
             catch (Exception) { return false; }
             return true;
@@ -205,8 +208,9 @@ namespace TelnoNia
             {
                 if (lastVersionInfo == null)
                     return false;
-                string ExecutableFileName = ExecutePath + "\\" + lastVersionInfo.UpdateApplication;
-                if (!File.Exists(ExecutableFileName))
+                // The update application named by the server must lie in the extracted folder
+                string ExecutableFileName = Path.GetFullPath(Path.Combine(ExecutePath, lastVersionInfo.UpdateApplication.Replace('\\', Path.DirectorySeparatorChar)));
+                if (!ExecutableFileName.StartsWith(Path.GetFullPath(ExecutePath) + Path.DirectorySeparatorChar) || !File.Exists(ExecutableFileName))
                     return false;
                 Process.Start(ExecutableFileName);
             }
