@@ -154,6 +154,24 @@ namespace Tests
         }
 
         [Fact]
+        public void ArchiveListsSerialsInNumberOrderThenByStart()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "archive" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            DateTime t = new DateTime(2024, 3, 4, 9, 0, 0);
+            Fake(dir, 1000000000, 0, 10, t);
+            Fake(dir, 999999999, 0, 10, t.AddHours(1));
+            Fake(dir, 999999999, 0, 10, t);
+            ApplicationSettingsBase s = TestPlaces.Settings();
+            s["DataPath"] = dir;
+            s.Save();
+            using (fArchive archive = new fArchive(false))
+                Assert.Equal(new[] { "999999999 " + t, "999999999 " + t.AddHours(1), "1000000000 " + t },
+                    Find<ListBox>(archive, "lbArchive").Items.Cast<ArchiveItem>().Select(a => a.Serial + " " + a.Start));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void AnalyseFindsMinAndMaxAcrossLoggersWithTheirTime()
         {
             DateTime start = new DateTime(2024, 1, 1, 8, 0, 0);
@@ -178,7 +196,9 @@ namespace Tests
             fa.SDA = new SterilDiskAnalysis(SterilDiskAnalysis.AnalysisType.TEMP);
             fa.SDA.SetTemperatureTreshold(121);
             fa.SDA.Add(Mission(1000000001, start, 100, 110, 125, 130, 120));
-            fa.SDA.Add(Mission(1000000002, start, 100, 110));
+            SterilDiskDevice second = Mission(1000000002, start, 100, 110);
+            second.rc0 = 1024; // a clock tick of 10 or above is in milliseconds
+            fa.SDA.Add(second);
             fa.Show();
             Application.DoEvents();
 
@@ -198,6 +218,8 @@ namespace Tests
             for (int i = 0; i < 3; i++)
                 Assert.Equal(expect[i], (double)p[i + 1].XValue, 6);
             Assert.Equal(120, (double)p[3].YValues[0], 3);
+            Find<ComboBox>(fa, "cbData").SelectedIndex = 1;
+            Assert.Equal(start.AddSeconds(10.24).ToString(), Find<ListView>(fa, "lvData").Items[1].Text);
             fa.Close();
         }
     }

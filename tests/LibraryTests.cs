@@ -32,6 +32,9 @@ namespace Tests
             SterilDiskCalibration cal = new SterilDiskCalibration(d);
             cal.getPointsForRc(600, 1.0, 5.0);
             Assert.Equal(new[] { 40, 60, 80, 100, 120, 140 }, cal.pointsForRC.Select(p => (int)Math.Round(p.temperature)));
+            // an interval holding a single clock-bit change gives nothing to fit
+            int k = Enumerable.Range(0, 10000).First(j => (d.getLoggedReading((ushort)j) & 1) == 0 && (d.getLoggedReading((ushort)(j + 1)) & 1) != 0);
+            cal.pointsForRC.Add(new SterilDiskCalibrationPoint { start = k, stop = k + 1, temperature = 50 });
             cal.calibrateRCfromPoints();
             Assert.Equal(1.2, d.rc0, 2);
             Assert.Equal(0.004, d.rc1, 4);
@@ -47,6 +50,32 @@ namespace Tests
             Assert.Equal(0.2, d.comparisonResistor, 3);
             for (int i = 0; i < start.Length; i++)
                 Assert.Equal(20 + 20 * i, d.countsToCelsius(d.getLoggedReading((ushort)(start[i] + 100))), 1);
+        }
+
+        // Reference temperatures logged once a minute; the logger's clock bit first rises at
+        // reading 1, and each rise takes the next minute's reference
+        [Fact]
+        public void RealTemperaturesFollowTheReferenceFromTheFirstClockMark()
+        {
+            SterilDiskDevice d = new SterilDiskDevice(true, false);
+            d.currentMission.period = 10;
+            d.FLASH = new byte[14];
+            for (int i = 0; i < 6; i++)
+                BitConverter.GetBytes((ushort)(30000 + i % 2)).CopyTo(d.FLASH, 2 * i);
+            d.TotalAcq = 6;
+            string reference = Path.GetTempFileName();
+            DateTime t0 = new DateTime(2024, 1, 1, 8, 0, 0);
+            using (BinaryWriter w = new BinaryWriter(File.Create(reference)))
+                for (int m = 0; m < 4; m++)
+                {
+                    w.Write(t0.AddMinutes(m).ToBinary());
+                    w.Write(20.0 + m);
+                }
+            SterilDiskCalibration cal = new SterilDiskCalibration(d);
+
+            Assert.True(cal.loadRealTemperatures(reference));
+            Assert.Equal(new[] { 20.0, 21, 22 }, new[] { 1, 3, 5 }.Select(cal.getRealTemperature));
+            File.Delete(reference);
         }
 
         [Fact]

@@ -159,6 +159,44 @@ public class SolnoRelTests
         finally { logger.Kill(); logger.WaitForExit(); }
     }
 
+    // Diagnostic on a linked logger: the conversion table goes to E2ROM blocks 4, 5 and 6 (64
+    // bytes each, the first after a 20-byte header); a coefficient that is no number changes none.
+    [Fact]
+    public void DiagnosticWritesTheTableOverThreeBlocksAndRefusesABadCoefficient()
+    {
+        Process logger = StartLogger("7537");
+        communication c = new communication();
+        try
+        {
+            c.setReaderPort(new deviceAutodetect().get());
+            SterilDiskDevice sdd = new SterilDiskDevice();
+            sdd.setCommunication(c);
+            sdd.connect(true);
+            using (fDiagnostic d = new fDiagnostic(sdd, DateTime.Now))
+            {
+                Func<string, Control> f = n => d.Controls.Find(n, true)[0];
+                f("cbTCModel").Text = "TC-K";
+                foreach (string n in new[] { "tbTCStart", "tbTCStep", "tbTCNumPoints", "tbTCScale" })
+                    f(n).Text = "43";
+                DataGridView g = (DataGridView)f("dgvTCTable");
+                g.Rows.Clear();
+                for (int i = 0; i < 43; i++)
+                    g.Rows.Add((1000 + i).ToString());
+                typeof(fDiagnostic).GetMethod("bTCWriteTable_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new object[] { null, EventArgs.Empty });
+
+                float parallel = sdd.parallelResistor;
+                f("tbCalibrationParallelResistor").Text = (parallel + 1).ToString();
+                f("tbCalibrationRc1").Text = "x";
+                typeof(fDiagnostic).GetMethod("bCalibrationWrite_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new object[] { null, EventArgs.Empty });
+                Assert.Equal(parallel, sdd.parallelResistor);
+            }
+            sdd.readE2ROM();
+            Assert.Equal("TC-K", System.Text.Encoding.ASCII.GetString(sdd.E2ROM, 256, 4));
+            Assert.Equal(new[] { 1000, 1011, 1042 }, new[] { 256 + 20, 320, 384 + 60 }.Select(o => BitConverter.ToInt32(sdd.E2ROM, o)));
+        }
+        finally { c.getReaderPort().close(); logger.Kill(); logger.WaitForExit(); }
+    }
+
     // Connect on the main window links the logger and shows its serial, type and temperature;
     // Unlink drops it; with no logger answering, Connect shows the no-device error.
     [Fact]
@@ -179,8 +217,25 @@ public class SolnoRelTests
             Assert.True(c("bStart").Enabled);
             ((Button)c("bConnect")).PerformClick();
             Assert.False(c("bStart").Enabled);
+            ((Button)c("bConnect")).PerformClick();
+            Assert.True(c("bStart").Enabled);
         }
         finally { logger.Kill(); logger.WaitForExit(); }
+
+        // The linked logger stops answering: Download reports the failure and opens no data
+        // window; the temperature reads time out until the logger is unlinked.
+        bool dataShown = false;
+        System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+        t.Tick += (o, e) => { foreach (Form d in Application.OpenForms.OfType<fData>().ToArray()) { dataShown = true; d.Close(); } };
+        t.Start();
+        ((Button)c("bDownload")).PerformClick();
+        t.Stop();
+        Assert.False(dataShown);
+        Assert.True(c("lbError").Visible);
+        MethodInfo tick = typeof(fSterilDisk).GetMethod("tGetTemp_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
+        for (int i = 0; i < 5 && c("bStart").Enabled; i++)
+            tick.Invoke(f, new object[] { null, EventArgs.Empty });
+        Assert.False(c("bStart").Enabled);
         ((Button)c("bConnect")).PerformClick();
         Assert.True(c("lbError").Visible);
         Assert.False(c("bStart").Enabled);

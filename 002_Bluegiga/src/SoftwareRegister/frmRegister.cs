@@ -786,6 +786,7 @@ namespace SoftwareRegister
             txtEmailInfo.Name = "txtEmailInfo";
             txtEmailInfo.ReadOnly = true;
             txtEmailInfo.TabStop = false;
+            txtEmailInfo.Enter += txtEmailInfo_Enter;
 
             // txtEmailWarn
             txtEmailWarn.BackColor = SystemColors.Info;
@@ -795,6 +796,7 @@ namespace SoftwareRegister
             txtEmailWarn.Name = "txtEmailWarn";
             txtEmailWarn.ReadOnly = true;
             txtEmailWarn.TabStop = false;
+            txtEmailWarn.Enter += txtEmailWarn_Enter;
 
             // txtSalutation
             resources.ApplyResources(txtSalutation, "txtSalutation");

@@ -316,7 +316,7 @@ namespace SolnoRel
                     if (pktRcv.type != pktSnd.type) throw new errorBADTYPE();
                     return;
                 }
-            } while (GetTickCount() - start <= timeout);
+            } while ((uint)GetTickCount() - start <= timeout);
 
             throw new errorTIMEOUT();
         }
@@ -339,7 +339,7 @@ namespace SolnoRel
 			start = (uint)GetTickCount();
             do
             {
-            } while (GetTickCount() - start <= 500);
+            } while ((uint)GetTickCount() - start <= 500);
             io.signal(false);
 
             do
@@ -349,7 +349,7 @@ namespace SolnoRel
                     if (pktRcv.type != pktSnd.type) throw new errorBADTYPE();
                     return;
                 }
-            } while (GetTickCount() - start <= timeout);
+            } while ((uint)GetTickCount() - start <= timeout);
             throw new errorTIMEOUT();
         }
     }

@@ -228,7 +228,10 @@ namespace SolnoRel
                 }
 
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                try { port.Close(); } catch (Exception) { }
+            }
             port = null;
             return true;
         }
@@ -282,9 +285,10 @@ namespace SolnoRel
             catch (System.IO.IOException) { inBufferLength = 0; }
             catch (Exception)
             {
-                // Any other failure reopens the port at its current baud rate; inBufferLength
-                // keeps its old value.
-                reopen((ushort)port.BaudRate);
+                // Any other failure drops the buffered bytes and reopens the port at its current
+                // baud rate.
+                inBufferLength = 0;
+                reopen((uint)port.BaudRate);
             }
         }
 

@@ -190,7 +190,7 @@ namespace SolnoRel
             {
                 if (num > 0)
                 {
-                    for (UInt32 Counter = 0; Counter < num + 1; Counter++)
+                    for (UInt32 Counter = 0; Counter < num; Counter++)
                     {
                         fixed (byte* pbuffer = buffer)
                         {
@@ -237,30 +237,36 @@ namespace SolnoRel
             }
             if (FT_ResetDevice(handle) != FT_OK)
             {
+                FT_Close(handle);
                 return false;
             }
             if (FT_SetBaudRate(handle, baud) != FT_OK)
             {
+                FT_Close(handle);
                 return false;
             }
             // 8 data bits, 1 stop bit, no parity and no flow control.
             if (FT_SetDataCharacteristics(handle, FT_BITS_8, FT_STOP_BITS_1, FT_PARITY_NONE) != FT_OK)
             {
+                FT_Close(handle);
                 return false;
             }
             if (FT_SetFlowControl(handle, FT_FLOW_NONE, 0, 0) != FT_OK)
             {
+                FT_Close(handle);
                 return false;
             }
             // 50 ms timeouts make FT_Read return with whatever arrived, so getByte reports false
             // instead of blocking.
             if (FT_SetTimeouts(handle, 50, 50) != FT_OK)
             {
+                FT_Close(handle);
                 return false;
             }
             // DTR is held low during setup; open raises it afterwards.
             if (FT_ClrDtr(handle) != FT_OK)
             {
+                FT_Close(handle);
                 return false;
             }
             this.baud = baud;

@@ -107,11 +107,11 @@ namespace SterilDisk
             switch (which)
             {
                 case ArchiveItemComparer.ComparisonType.Serial:
-                    string st = Serial.ToString() + Start.ToString("yyyyMMddHHmmss");
-                    string sti = ai.Serial.ToString() + ai.Start.ToString("yyyyMMddHHmmss");
-                    // Builds a key of the unpadded serial digits followed by a 14-digit start
+                    string st = Serial.ToString("0000000000") + Start.ToString("yyyyMMddHHmmss");
+                    string sti = ai.Serial.ToString("0000000000") + ai.Start.ToString("yyyyMMddHHmmss");
+                    // Builds a key of the serial padded to ten digits followed by a 14-digit start
                     // stamp and compares the keys as strings, so serial 12 started 2020-01-02
-                    // 03:04:05 gives "1220200102030405".
+                    // 03:04:05 gives "000000001220200102030405".
                     return st.CompareTo(sti);
                 case ArchiveItemComparer.ComparisonType.Start:
                     // The operands are reversed so that later starts sort first.

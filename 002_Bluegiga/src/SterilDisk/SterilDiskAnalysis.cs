@@ -77,6 +77,9 @@ namespace SterilDisk
                     // each reading adds 10.24 s.
                     if (tickLength == 0)
                         tickLength = 1.024;
+                    // A tick length of 10 or above is in milliseconds.
+                    if (tickLength >= 10.0)
+                        tickLength /= 1000;
                     try
                     {
                         CurrentAcqDate = CurrentAcqDate.AddSeconds(sd.currentMission.period * tickLength);

@@ -181,6 +181,9 @@ namespace SterilDisk
                     else
                         ct = false;
                 }
+                // A single phase change gives no interval to measure.
+                if (nPhaseChanges == 0)
+                    continue;
                 double dtime = 60 * nPhaseChanges;
                 double dtemp = 5 * (stopPhaseChange - startPhaseChange);
                 xv[np] = pointsForRC[i].temperature;
@@ -358,7 +361,7 @@ namespace SterilDisk
                     year = short.Parse(fn.Substring(4, 4));
                     dateTime = new DateTime(year, month, day);
                 }
-                catch (Exception) { }
+                catch (Exception) { dateTime = new DateTime(0); }
             }
             Stream ins;
             try
@@ -410,7 +413,7 @@ namespace SterilDisk
                             }
                             if (ins != null)
                             {
-                                if (i + p == 0)
+                                if (q + p == 0)
                                 {
                                     ins.Read(bdatetime, 0, bdatetime.Length);
                                     ins.Read(btemperature, 0, btemperature.Length);

@@ -785,6 +785,7 @@ namespace SterilDisk
             packetNET_READ_E2ROM packetRecv = new packetNET_READ_E2ROM();
             int offset;
             ushort sequence;
+            int timeouts = 0;
 
             E2ROM = new byte[e2romSize];
             sequence = 0;
@@ -795,8 +796,8 @@ namespace SterilDisk
 
             try
             {
-                // A timed-out packet is retried with the same sequence number. The loop has no
-                // retry limit and ends only when all e2romSize bytes have arrived.
+                // A timed-out packet is retried with the same sequence number, up to six attempts;
+                // after that the timeout propagates and the read fails.
                 while (offset < e2romSize)
                 {
                     packetSend.sequence = sequence;
@@ -814,9 +815,11 @@ namespace SterilDisk
                         if (progress != null)
                             progress.showProgress(offset);
                         sequence++;
+                        timeouts = 0;
                     }
                     catch (errorTIMEOUT)
                     {
+                        if (++timeouts > 5) throw;
                     }
                 }
 
@@ -840,6 +843,7 @@ namespace SterilDisk
             packetNET_WRITE_E2ROM packetRecv = new packetNET_WRITE_E2ROM();
             ushort sequence;
             int offset;
+            int timeouts = 0;
 
             // Sequence 8 × 64 bytes = offset 512. The sequence number and offset must stay in
             // step.
@@ -859,10 +863,14 @@ namespace SterilDisk
                 {
                     communication.exchangePacket(packetSend, packetRecv, 4000);
                     sequence++;
+                    timeouts = 0;
                 }
                 catch (errorTIMEOUT)
                 {
                     Console.WriteLine("E2Rom write Error");
+                    // The packet is sent again from its own offset, up to six attempts.
+                    offset = sequence * 64;
+                    if (++timeouts > 5) throw;
                 }
             }
         }
@@ -874,6 +882,7 @@ namespace SterilDisk
             packetNET_WRITE_E2ROM packetRecv = new packetNET_WRITE_E2ROM();
             ushort sequence;
             int offset;
+            int timeouts = 0;
             // The coefficient fields are copied into the image first, so edits made to the fields
             // are what gets written.
             coeffsToE2ROM();
@@ -904,15 +913,20 @@ namespace SterilDisk
                         if (progress != null)
                             progress.showProgress(offset);
                         sequence++;
+                        timeouts = 0;
                     }
                     catch (errorTIMEOUT)
                     {
+                        // The packet is sent again from its own offset, up to six attempts.
+                        offset = sequence * 64;
+                        if (++timeouts > 5) throw;
                     }
                 }
                 writeE2Rom2();
                 
                 complete = true;
             }
+            catch (errorTIMEOUT) { }
             finally
             {
                 if (progress != null)
@@ -1483,9 +1497,8 @@ namespace SterilDisk
         public bool download(bool all)
         {
             Markers = new MARKERS();
-            // This tests only the HI_SPEED flag and the port type. It does not call HiSpeed(), so
-            // the firmware-version rule there is not applied here.
-            if ((model & HI_SPEED) != 0 && communication.getReaderPort() is deviceRS232HD)
+            // HiSpeed() checks the HI_SPEED flag, the port type and the firmware-version rule.
+            if (HiSpeed())
             {
                 return fastDownload(all);
             }
@@ -1881,17 +1894,15 @@ namespace SterilDisk
         {
             byte[] aux;
             
-            // The file name is the serial in hex. hh is the 12-hour clock, so the morning and
-            // afternoon of the same day can produce the same name.
+            // The file name is the serial in hex and the mission start on the 24-hour clock.
             string sn = Convert.ToString((long)this.serial, 16);
 
             Stream file;
-            // OpenWrite does not truncate. A shorter file written over a longer one keeps the old
-            // trailing bytes.
+            // Create truncates a file of the same name, so no old trailing bytes remain.
             if (OnlySerialName)
-                file = File.OpenWrite(dir + "\\" + sn + ".DAT");
+                file = File.Create(dir + "\\" + sn + ".DAT");
             else
-                file = File.OpenWrite(dir + "\\" + sn + "-" + currentMission.epoch.ToString("yyyyMMddhhmmss") + ".DAT");
+                file = File.Create(dir + "\\" + sn + "-" + currentMission.epoch.ToString("yyyyMMddHHmmss") + ".DAT");
 
             // This header order has to match LoadHeader exactly. Mission averages and trigger
             // fields are not saved.
@@ -2010,7 +2021,7 @@ namespace SterilDisk
         public bool Load(string fn)
         {
             Stream s = File.OpenRead(fn);
-            if (!LoadHeader(s)) return false;
+            if (!LoadHeader(s)) { s.Close(); return false; }
 
             long remaining = s.Length - s.Position;
             // A file too short to hold both images is rejected before any buffers are allocated.
@@ -2091,6 +2102,8 @@ namespace SterilDisk
                 {
 
                     dt = tickLength(cel) * (double)currentMission.period;
+                    // A tick length of 10 or above is in milliseconds.
+                    if (tickLength(cel) >= 10.0) dt /= 1000;
                     double t = time + dt;
 
                     if (t > start)

@@ -258,6 +258,9 @@ namespace SterilDisk
 					tick = SDD.tickLength(T.c);
 					if (tick == 0)
 						tick = 1.024;
+					// As for the chart, a tick of 10 or above is in milliseconds.
+					if (tick >= 10.0)
+						tick /= 1000;
 					try
 					{
 						when = when.AddSeconds(SDD.currentMission.period * tick);
@@ -538,6 +541,7 @@ namespace SterilDisk
 					// A new fData is built and loaded for each logger page. The table pages that
 					// follow reuse this instance through `data`. An empty SDL throws here, and the
 					// catch below swallows it.
+					if (data != null) data.Dispose();
 					data = new fData(SDA.SDL[Mission], TM, "", false, F0Z, F0N, SterilDisk.Properties.Settings.Default.DataPath, H1, H2, H3, 0, false, false);
 					data.fData_Load(null, null);
 
@@ -587,8 +591,9 @@ namespace SterilDisk
 				}
 				Page++;
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 			finally
 			{

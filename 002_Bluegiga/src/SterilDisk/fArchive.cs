@@ -79,7 +79,7 @@ namespace SterilDisk
                     if (fat.rTemp.Checked)
                     {
                         fs.SDA = new SterilDiskAnalysis(SterilDiskAnalysis.AnalysisType.TEMP);
-                        try { fs.SDA.SetTemperatureTreshold(Convert.ToDouble(fat.tbTreshold.Text)); } catch (Exception) { return; }
+                        try { fs.SDA.SetTemperatureTreshold(Convert.ToDouble(fat.tbTreshold.Text)); } catch (Exception ex) { MessageBox.Show(ex.Message, locRM.GetString("strFailure")); return; }
                     }
                     else
                     {
@@ -103,17 +103,17 @@ namespace SterilDisk
             }
             
             string extension = Path.GetExtension(FileName);
-            if (extension == ".DAT")
+            if (string.Equals(extension, ".DAT", StringComparison.OrdinalIgnoreCase))
             {
 
-                sdd.Load(FileName);
+                if (!sdd.Load(FileName)) return;
 
                 if (settings.TempMode == 0)
                     new fData(sdd, TEMPMODE.CELSIUS, settings.ExportPath, settings.PrintTable, settings.F0z, settings.F0n, settings.DataPath, settings.PH1, settings.PH2, settings.PH3, settings.F0Min, BRAW, false).ShowDialog();
                 else
                     new fData(sdd, TEMPMODE.FAHRENHEIT, settings.ExportPath, settings.PrintTable, settings.F0z, settings.F0n, settings.DataPath, settings.PH1, settings.PH2, settings.PH3, settings.F0Min, BRAW, false).ShowDialog();
             }
-            if (extension == ".DRT")
+            if (string.Equals(extension, ".DRT", StringComparison.OrdinalIgnoreCase))
             {
                 if (settings.TempMode == 0)
                     new fRadio(TEMPMODE.CELSIUS, null, settings.ExportPath, FileName, settings.F0z, settings.F0n, null, settings.PH1, settings.PH2, settings.PH3, settings.PrintTable, settings.F0Min).ShowDialog();

@@ -85,6 +85,8 @@ namespace SterilDisk
 				double tick = SDD.tickLength(T.c);
 				if (tick == 0)
 					tick = 1.024;
+				if (tick >= 10.0)
+					tick /= 1000;
 				when = when.AddSeconds(SDD.currentMission.period * tick);
 			}
 			lvData.EndUpdate();

@@ -448,10 +448,12 @@ namespace SterilDisk
                 }
                 catch (Exception)
                 {
+                    MessageBox.Show("Error writing data");
                     return;
                 }
 
                 pos = 0;
+                request.sequence = ++sequence;
             }
         }
 
@@ -522,9 +524,18 @@ namespace SterilDisk
 
         private void bCalibrationWrite_Click(object sender, EventArgs e)
         {
-            // float.Parse throws on any field that is not a number, which stops the write before
-            // SDD is partly updated only if the first field fails. Later failures leave the
-            // earlier fields already assigned.
+            // Every field is checked before any is assigned, so a field that is not a number
+            // leaves SDD as it was and marks that field.
+            epError.Clear();
+            foreach (TextBox tb in new TextBox[] { tbCalibrationParallelResistor, tbCalibrationComparisonResistor, tbCalibrationNtcA, tbCalibrationNtcB, tbCalibrationNtcC, tbCalibrationNtcD, tbCalibrationRc0, tbCalibrationRc1, tbCalibrationRc2, tbCalibrationRc3 })
+            {
+                float value;
+                if (!float.TryParse(tb.Text, out value))
+                {
+                    epError.SetError(tb, "Invalid value");
+                    return;
+                }
+            }
             SDD.parallelResistor = float.Parse(tbCalibrationParallelResistor.Text);
             SDD.comparisonResistor = float.Parse(tbCalibrationComparisonResistor.Text);
             SDD.ntcA = float.Parse(tbCalibrationNtcA.Text);

@@ -499,7 +499,7 @@ namespace SterilDisk
                     multiBaySelection.SetSelectedSlotNumber(OriginalSlot);
                     // If a device was linked, the reader goes back to the original slot and
                     // reconnects, because the scan left the port closed on the last channel.
-                    if (!bStart.Enabled)
+                    if (bStart.Enabled)
                     {
                         ((deviceRS232HD)ComunicationDevice).setChannel((byte)OriginalSlot);
                         ComunicationDevice.open(0, 9600);
@@ -816,7 +816,7 @@ namespace SterilDisk
                                             SDMT.start = 1 + (uint)ts.TotalSeconds;
                                         }
                                         else
-                                            sdm.start = 0;
+                                            SDMT.start = 0;
                                         SDD.startMission(SDMT);
                                         (new RecoverLog()).put(SDD.serial, sdmm.epoch.AddSeconds(sdmm.start), sdmm.period);
                                         try
@@ -872,7 +872,7 @@ namespace SterilDisk
 
                             }
                             SDD.E2note = F.tbNote.Text;
-                            SDD.writeE2Rom2();
+                            try { SDD.writeE2Rom2(); } catch (SolnoRel.error ex1) { Error_Show(ex1.ToString()); }
 
                         }
                     }
@@ -995,12 +995,12 @@ namespace SterilDisk
             SterilDiskRead SDR = new SterilDiskRead();
             try
             {
-                timeoutReadErrorCount = 0;
                 packetNET_SPOT_READ t = new packetNET_SPOT_READ();
                 packetNET_SPOT_READ r = new packetNET_SPOT_READ();
                 try
                 {
 	                SDD.getCommunication().exchangePacket(t, r, 2000);
+	                timeoutReadErrorCount = 0;
 	                SDR.error = r.error;
 	                SDR.value = r.value;
 
@@ -1025,7 +1025,7 @@ namespace SterilDisk
 	                }
 	                ttHint.SetToolTip(lTemp, text);
                 }
-                catch(Exception) {}
+                catch(Exception ex) when (!(ex is SolnoRel.error)) {}
 	            if (SDR.error == 0)
 	            {
 	                try
@@ -1046,7 +1046,7 @@ namespace SterilDisk
             catch (SolnoRel.error ex)
             {
                 // A single timeout is tolerated. The error is shown only once the counter passes
-                // 2, but the counter is reset to 0 at the start of every tick.
+                // 2; a read that answers resets the counter.
                 if (ex is SolnoRel.errorTIMEOUT)
                 {
                     timeoutReadErrorCount++;
@@ -1085,10 +1085,12 @@ namespace SterilDisk
         private delegate void DelegateVoid();
         /// <summary>
         /// Runs on a thread-pool thread. Exceptions from the download are stored rather than
-        /// thrown, and downloadDone stays false on failure.
+        /// thrown, and downloadDone stays false on failure; bDownload_Click reports both.
         /// </summary>
         void download()
         {
+            downloadDone = false;
+            downloadException = null;
             if (SDS.StopAfterDownload)
             {
                 SDD.stopMission();
@@ -1096,7 +1098,6 @@ namespace SterilDisk
             }
             SDD.updateAcqCount();
             CanShowData = false;
-            downloadDone = false;
             try
             {
                 downloadDone = SDD.download(DownloadAll);
@@ -1130,6 +1131,7 @@ namespace SterilDisk
         {
             MB_CanShowData = false;
             MB_downloadDone = false;
+            MB_downloadException = null;
             SolnoRel.communication communication = new communication();
             communication.setReaderPort(ComunicationDevice);
             foreach (int ch in MB_slots)
@@ -1149,20 +1151,21 @@ namespace SterilDisk
                     }
                     catch (Exception) { }
                 }
-                SDD.connect(true);
-                if (SDS.StopAfterDownload)
-                {
-                    SDD.stopMission();
-                    MB_refreshrequest = true;
-                }
-                SDD.updateAcqCount();
                 try
                 {
+                    // A slot that fails to link or download is reported and the next slot is tried.
+                    SDD.connect(true);
+                    if (SDS.StopAfterDownload)
+                    {
+                        SDD.stopMission();
+                        MB_refreshrequest = true;
+                    }
+                    SDD.updateAcqCount();
                     MB_downloadDone = SDD.download(DownloadAll);
                     // This path is rebuilt from the serial in hex and the epoch. It has to match
                     // the file name SDD.Save writes, or Load in the analysis step finds nothing.
                     if(SDD.Save(SDS.DataPath, false))
-                        MB_missions.Add(SDS.DataPath+@"\"+Convert.ToString((long)SDD.serial,16)+"-"+SDD.currentMission.epoch.ToString("yyyyMMddhhmmss")+".DAT");
+                        MB_missions.Add(SDS.DataPath+@"\"+Convert.ToString((long)SDD.serial,16)+"-"+SDD.currentMission.epoch.ToString("yyyyMMddHHmmss")+".DAT");
 
                 }
                 catch (Exception ex)
@@ -1203,6 +1206,7 @@ namespace SterilDisk
                             MB_delegateDownload = new DelegateVoid(MB_download);
                             MB_delegateDownload.BeginInvoke(new AsyncCallback(MB_downloadTerminated), null);
                             while (!MB_CanShowData) Application.DoEvents();
+                            if (MB_downloadException != null) Error_Show(MB_downloadException.ToString());
                             fAnalysis D = new fAnalysis((ZalnoTec.TEMPMODE)(SDS.TempMode == 0 ? 0 : 1), SDS.F0z, SDS.F0n, SDS.F0Min, SDS.PH1, SDS.PH2, SDS.PH3);
                             D.SDA = new SterilDiskAnalysis(SterilDiskAnalysis.AnalysisType.TIME);
                             foreach(String name in MB_missions)
@@ -1220,7 +1224,10 @@ namespace SterilDisk
                             delegateDownload = new DelegateVoid(download);
                             delegateDownload.BeginInvoke(new AsyncCallback(downloadTerminated), null);
                             while (!CanShowData) Application.DoEvents();
-                            new fData(SDD, (ZalnoTec.TEMPMODE)(SDS.TempMode == 0 ? 0 : 1), SDS.ExportPath, SDS.PrintTable, SDS.F0z, SDS.F0n, SDS.DataPath, SDS.PH1, SDS.PH2, SDS.PH3, SDS.F0Min, this.BRAW, true).ShowDialog();
+                            if (!downloadDone)
+                                Error_Show(downloadException == null ? locRM.GetString("strFailure") : downloadException.ToString());
+                            else
+                                new fData(SDD, (ZalnoTec.TEMPMODE)(SDS.TempMode == 0 ? 0 : 1), SDS.ExportPath, SDS.PrintTable, SDS.F0z, SDS.F0n, SDS.DataPath, SDS.PH1, SDS.PH2, SDS.PH3, SDS.F0Min, this.BRAW, true).ShowDialog();
                         }
                     }
                 }
@@ -1229,7 +1236,10 @@ namespace SterilDisk
                     delegateDownload = new DelegateVoid(download);
                     delegateDownload.BeginInvoke(new AsyncCallback(downloadTerminated), null);
                     while (!CanShowData) Application.DoEvents();
-                    new fData(SDD, (ZalnoTec.TEMPMODE)(SDS.TempMode == 0 ? 0 : 1), SDS.ExportPath, SDS.PrintTable, SDS.F0z, SDS.F0n, SDS.DataPath, SDS.PH1, SDS.PH2, SDS.PH3, SDS.F0Min, this.BRAW, true).ShowDialog();
+                    if (!downloadDone)
+                        Error_Show(downloadException == null ? locRM.GetString("strFailure") : downloadException.ToString());
+                    else
+                        new fData(SDD, (ZalnoTec.TEMPMODE)(SDS.TempMode == 0 ? 0 : 1), SDS.ExportPath, SDS.PrintTable, SDS.F0z, SDS.F0n, SDS.DataPath, SDS.PH1, SDS.PH2, SDS.PH3, SDS.F0Min, this.BRAW, true).ShowDialog();
                 }
 
                 bConnect.Enabled=true;
@@ -1266,9 +1276,10 @@ namespace SterilDisk
             for (int i = 0; i < hiddev.Length; i++)
             {
                 USB_HID ud = USB_HID.getDeviceFile(hiddev[i]);
+                if (ud == null) continue;
                 HIDD_ATTRIBUTES h = ud.getHidAttributes();
                 ud.close();
-                if (h.VendorID == 1240 && h.ProductID == 65019)
+                if (h != null && h.VendorID == 1240 && h.ProductID == 65019)
                 {
                     idxDevice = i;
                     deviceFound++;
