@@ -540,7 +540,7 @@ namespace SterilDisk
 				case PRINT_STATUS.MISSION_SUMMARY:
 					// A new fData is built and loaded for each logger page. The table pages that
 					// follow reuse this instance through `data`. An empty SDL throws here, and the
-					// catch below swallows it.
+					// catch below reports it.
 					if (data != null) data.Dispose();
 					data = new fData(SDA.SDL[Mission], TM, "", false, F0Z, F0N, SterilDisk.Properties.Settings.Default.DataPath, H1, H2, H3, 0, false, false);
 					data.fData_Load(null, null);
