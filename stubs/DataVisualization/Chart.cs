@@ -446,6 +446,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
 			foreach (Series s in Series)
 				if (Owns(ChartAreas, a, s.ChartArea))
 					list.Add(s);
+			// An area with no series yet has no scale to label
+			if (list.Count == 0)
+				return;
 			bool dates = list.Exists(s => s.XValueType == ChartValueType.DateTime);
 			Range(a.AxisX, list, true);
 			Range(a.AxisY, list, false);
