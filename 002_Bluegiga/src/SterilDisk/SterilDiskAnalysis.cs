@@ -72,14 +72,11 @@ namespace SterilDisk
                         }
                     }
 
-                    tickLength = sd.tickLength(TemperatureDegree);
+                    tickLength = sd.tickSeconds(TemperatureDegree);
                     // A zero tick length would stop the clock, so 1.024 is used; with period 10
                     // each reading adds 10.24 s.
                     if (tickLength == 0)
                         tickLength = 1.024;
-                    // A tick length of 10 or above is in milliseconds.
-                    if (tickLength >= 10.0)
-                        tickLength /= 1000;
                     try
                     {
                         CurrentAcqDate = CurrentAcqDate.AddSeconds(sd.currentMission.period * tickLength);

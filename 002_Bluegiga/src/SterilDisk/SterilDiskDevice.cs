@@ -721,6 +721,13 @@ namespace SterilDisk
             double x = rc3; x = x * t + rc2; x = x * t + rc1; x = x * t + rc0; return x;
             
         }
+
+        // A tick length of 10 or above is in milliseconds; this gives it in seconds.
+        public double tickSeconds(double t)
+        {
+            double x = tickLength(t);
+            return x >= 10.0 ? x / 1000 : x;
+        }
                 
         public SterilDiskDevice()
         {
@@ -2101,9 +2108,7 @@ namespace SterilDisk
                 if (cel >= min)
                 {
 
-                    dt = tickLength(cel) * (double)currentMission.period;
-                    // A tick length of 10 or above is in milliseconds.
-                    if (tickLength(cel) >= 10.0) dt /= 1000;
+                    dt = tickSeconds(cel) * (double)currentMission.period;
                     double t = time + dt;
 
                     if (t > start)

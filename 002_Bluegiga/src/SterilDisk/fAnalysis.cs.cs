@@ -255,12 +255,10 @@ namespace SterilDisk
 				for (int i=0; i<SDD.TotalAcq; i++)
 				{
 					T = new ZalnoTec.TEMPERATURE(when, SDD.countsToCelsius(SDD.getLoggedReading((UInt16)i)));
-					tick = SDD.tickLength(T.c);
+					// As for the chart, a tick of 10 or above is in milliseconds.
+					tick = SDD.tickSeconds(T.c);
 					if (tick == 0)
 						tick = 1.024;
-					// As for the chart, a tick of 10 or above is in milliseconds.
-					if (tick >= 10.0)
-						tick /= 1000;
 					try
 					{
 						when = when.AddSeconds(SDD.currentMission.period * tick);

@@ -82,11 +82,9 @@ namespace SterilDisk
 				if (BRAW)
 					LVI.SubItems.Add(counts.ToString());
 				lvData.Items.Add(LVI);
-				double tick = SDD.tickLength(T.c);
+				double tick = SDD.tickSeconds(T.c);
 				if (tick == 0)
 					tick = 1.024;
-				if (tick >= 10.0)
-					tick /= 1000;
 				when = when.AddSeconds(SDD.currentMission.period * tick);
 			}
 			lvData.EndUpdate();
