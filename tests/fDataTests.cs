@@ -117,6 +117,10 @@ namespace Tests
             // readings below F0Min add nothing; the whole mission as fAnalysis computes it
             Assert.Equal(F0(120) + F0(123), SDD.Markers.F0, 6);
             Assert.Equal(SDD.F0(0, 40, 10, 121, 100), SDD.Markers.F0, 6);
+            // a clock tick of 10 or above is in milliseconds, so 1000 is the same 1 s tick
+            SDD.rc0 = 1000;
+            fd.fData_Load(null, null);
+            Assert.Equal(F0(120) + F0(123), SDD.Markers.F0, 6);
 
             // just downloaded: saved where the archive lists it
             ArchiveItem ai = new ArchiveItem(Directory.GetFiles(dir, "*.DAT").Single(), false);

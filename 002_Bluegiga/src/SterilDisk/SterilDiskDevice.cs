@@ -2149,7 +2149,7 @@ namespace SterilDisk
 
             if (cel < min) return 0;
 
-            dt = tickLength(cel) * (double)currentMission.period;
+            dt = tickSeconds(cel) * (double)currentMission.period;
             double t = time + dt;
 
             if (t > start)
