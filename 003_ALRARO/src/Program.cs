@@ -21,10 +21,10 @@ namespace ALRARO
 
 
             
-            string switcher1 = "/path=";
+            string pathSwitch = "/path=";
             string path = string.Empty;
 
-            string switcher2 = "/driver=";
+            string driverSwitch = "/driver=";
             string driver = string.Empty;
             
             
@@ -33,11 +33,11 @@ namespace ALRARO
             {
                 // Only the switch name is compared case-insensitively; the value keeps its case. A
                 // later matching argument overwrites an earlier one.
-                if(s.ToLower().StartsWith(switcher1))
-                    path = s.Substring(switcher1.Length);
+                if(s.ToLower().StartsWith(pathSwitch))
+                    path = s.Substring(pathSwitch.Length);
 
-                if (s.ToLower().StartsWith(switcher2))
-                    driver = s.Substring(switcher2.Length);
+                if (s.ToLower().StartsWith(driverSwitch))
+                    driver = s.Substring(driverSwitch.Length);
             }
             path = path.Replace("\"", string.Empty);
             driver = driver.Replace("\"", string.Empty);
