@@ -15,8 +15,6 @@ namespace ALRARO
             p.StartInfo.RedirectStandardOutput = true;
             p.StartInfo.CreateNoWindow = true;
             p.StartInfo.UseShellExecute = false;
-            p.StartInfo.CreateNoWindow = true;
-            p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             p.Start();
 
 
@@ -111,7 +109,7 @@ namespace ALRARO
                 {
                     d += Environment.GetCommandLineArgs()[0].Remove(Environment.GetCommandLineArgs()[0].Length - 10).Split('\\')[i] + @"\";
                 }
-                File.WriteAllText(d + @"" + log, output + " \r\n" + cmd + " \r\n" + Environment.GetCommandLineArgs()[0] + " \r\n" + JCS.OSVersionInfo.MajorVersion.ToString() + "." + JCS.OSVersionInfo.MinorVersion.ToString());
+                File.WriteAllText(d + log, output + " \r\n" + cmd + " \r\n" + Environment.GetCommandLineArgs()[0] + " \r\n" + JCS.OSVersionInfo.MajorVersion.ToString() + "." + JCS.OSVersionInfo.MinorVersion.ToString());
             }
             catch
             {
