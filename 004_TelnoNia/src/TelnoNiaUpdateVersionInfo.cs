@@ -119,7 +119,7 @@ namespace TelnoNia
         public void Set(TelnoNiaUpdate.VersionInfo versionInfo)
         {
             lTelnoNiaUpdateVersionValue.Text = versionInfo.Version.ToString();
-            lTelnoNiaUpdateSizeValue.Text = ((ulong)versionInfo.Size >> 20).ToString() + " Mb";
+            lTelnoNiaUpdateSizeValue.Text = (versionInfo.Size >> 20).ToString() + " Mb";
             tbTelnoNiaUpdateReleaseNoteTitle.Lines = versionInfo.Notes.Split('\n');
         }
     }
