@@ -238,11 +238,11 @@ namespace TelnoNia
                 if (File.Exists(destinationFile))
                     File.Delete(destinationFile);
                 new FastZip().CreateZip(destinationFile, sourceFolder, includeSubFolders, null);
-                FileInfo o_file = new FileInfo(destinationFile);
+                FileInfo zipFile = new FileInfo(destinationFile);
 
                 // Build the XML file
                 VersionInfo versionInfo = new VersionInfo();
-                versionInfo.Size = (uint)o_file.Length;
+                versionInfo.Size = (uint)zipFile.Length;
                 versionInfo.MinimumVersionRequired = minimumVersionRequired;
                 versionInfo.Version = currentVersion;
                 versionInfo.Name = applicationName;
