@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace TelnoNia
 {
     /// <summary>
-    /// Summary description for ZalnoTec.ZalnoTecVersionInfo.
+    /// Shows the version, size and release notes of an update.
     /// </summary>
     public class TelnoNiaUpdateVersionInfo : System.Windows.Forms.UserControl
     {
