@@ -38,7 +38,7 @@ namespace MultiBay
 		#region Component Designer generated code
 		
 		/// <summary>
-		/// All ten slots share slot1_Click. 4294967295 equals uint.MaxValue, so every slot starts
+		/// All ten slots share slot_Click. 4294967295 equals uint.MaxValue, so every slot starts
 		/// empty.
 		/// </summary>
 		private void InitializeComponent()
@@ -70,7 +70,7 @@ namespace MultiBay
 			this.slot10.Size = new Size(120, 68);
 			this.slot10.SlotNumber = 10;
 			this.slot10.TabIndex = 9;
-			this.slot10.Click += new System.EventHandler(this.slot1_Click);
+			this.slot10.Click += new System.EventHandler(this.slot_Click);
 			// 
 			// slot9
 			// 
@@ -82,7 +82,7 @@ namespace MultiBay
 			this.slot9.Size = new Size(120, 68);
 			this.slot9.SlotNumber = 9;
 			this.slot9.TabIndex = 8;
-			this.slot9.Click += new System.EventHandler(this.slot1_Click);
+			this.slot9.Click += new System.EventHandler(this.slot_Click);
 			// 
 			// slot8
 			// 
@@ -94,7 +94,7 @@ namespace MultiBay
 			this.slot8.Size = new Size(120, 68);
 			this.slot8.SlotNumber = 8;
 			this.slot8.TabIndex = 7;
-			this.slot8.Click += new System.EventHandler(this.slot1_Click);
+			this.slot8.Click += new System.EventHandler(this.slot_Click);
 			// 
 			// slot7
 			// 
@@ -106,7 +106,7 @@ namespace MultiBay
 			this.slot7.Size = new Size(120, 68);
 			this.slot7.SlotNumber = 7;
 			this.slot7.TabIndex = 6;
-			this.slot7.Click += new System.EventHandler(this.slot1_Click);
+			this.slot7.Click += new System.EventHandler(this.slot_Click);
 			// 
 			// slot6
 			// 
@@ -118,7 +118,7 @@ namespace MultiBay
 			this.slot6.Size = new Size(120, 68);
 			this.slot6.SlotNumber = 6;
 			this.slot6.TabIndex = 5;
-			this.slot6.Click += new System.EventHandler(this.slot1_Click);
+			this.slot6.Click += new System.EventHandler(this.slot_Click);
 			// 
 			// slot5
 			// 
@@ -131,7 +131,7 @@ namespace MultiBay
 			this.slot5.Size = new Size(120, 68);
 			this.slot5.SlotNumber = 5;
 			this.slot5.TabIndex = 4;
-			this.slot5.Click += new System.EventHandler(this.slot1_Click);
+			this.slot5.Click += new System.EventHandler(this.slot_Click);
 			// 
 			// slot3
 			// 
@@ -144,7 +144,7 @@ namespace MultiBay
 			this.slot3.Size = new Size(120, 68);
 			this.slot3.SlotNumber = 3;
 			this.slot3.TabIndex = 3;
-			this.slot3.Click += new System.EventHandler(this.slot1_Click);
+			this.slot3.Click += new System.EventHandler(this.slot_Click);
 			// 
 			// slot4
 			// 
@@ -157,7 +157,7 @@ namespace MultiBay
 			this.slot4.Size = new Size(120, 68);
 			this.slot4.SlotNumber = 4;
 			this.slot4.TabIndex = 2;
-			this.slot4.Click += new System.EventHandler(this.slot1_Click);
+			this.slot4.Click += new System.EventHandler(this.slot_Click);
 			// 
 			// slot2
 			// 
@@ -170,7 +170,7 @@ namespace MultiBay
 			this.slot2.Size = new Size(120, 68);
 			this.slot2.SlotNumber = 2;
 			this.slot2.TabIndex = 1;
-			this.slot2.Click += new System.EventHandler(this.slot1_Click);
+			this.slot2.Click += new System.EventHandler(this.slot_Click);
 			// 
 			// slot1
 			// 
@@ -183,7 +183,7 @@ namespace MultiBay
 			this.slot1.Size = new Size(120, 68);
 			this.slot1.SlotNumber = 1;
 			this.slot1.TabIndex = 0;
-			this.slot1.Click += new System.EventHandler(this.slot1_Click);
+			this.slot1.Click += new System.EventHandler(this.slot_Click);
 			// 
 			// pMiddle
 			// 

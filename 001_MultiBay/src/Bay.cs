@@ -31,14 +31,14 @@ namespace MultiBay
 			
 			foreach (Slot slot in slots) slot.Active = false;
 			
-			slot1_Click(slot1, null);
+			slot_Click(slot1, null);
 		}
 		
 		/// <summary>
 		/// Ignored while Enable is false. Slots re-raise clicks on their child controls as their
 		/// own, so sender is normally the Slot.
 		/// </summary>
-		private void slot1_Click(object sender, EventArgs e) {
+		private void slot_Click(object sender, EventArgs e) {
 			if (!enable) return;
 			
 			Slot ss = null;
@@ -60,7 +60,7 @@ namespace MultiBay
 		/// </summary>
 		public bool SetSelectedSlotIndex(int i) {
 			if (i < 0 || i >= slots.Count) return false;
-			slot1_Click(slots[i], null);
+			slot_Click(slots[i], null);
 			return true;
 		}
 		
