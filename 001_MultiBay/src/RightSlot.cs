@@ -122,9 +122,9 @@ namespace MultiBay
 		
 		private void RightSlot_DeviceSerialChanged(object sender, DeviceSerialChangedArgs e)
 		{
-			// 0xFFFFFFFF means no device. Active follows device presence: assigning a serial turns
+			// uint.MaxValue means no device. Active follows device presence: assigning a serial turns
 			// the slot on, clearing it turns it off.
-			pbMicro.Visible = (e.serial != 0xFFFFFFFF);
+			pbMicro.Visible = (e.serial != uint.MaxValue);
 			lSerial.Visible = pbMicro.Visible;
 			lSerial.Text = e.serial.ToString();
 			
