@@ -114,8 +114,8 @@ namespace MultiBay
 		#endregion
 		private void LeftSlot_ActiveChanged(object sender, ActiveChangedArgs e) {
 			// Image index 0 is ON.png and 1 is OFF.png.
-			int l = e.status ? 0 : 1;
-			if (bStatus.ImageIndex != l) bStatus.ImageIndex = l;
+			int imageIndex = e.status ? 0 : 1;
+			if (bStatus.ImageIndex != imageIndex) bStatus.ImageIndex = imageIndex;
 		}
 		
 		private void LeftSlot_SlotNumberChanged(object sender, SlotNumberChangedArgs e) {

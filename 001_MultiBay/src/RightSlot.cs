@@ -112,8 +112,8 @@ namespace MultiBay
 		
 		private void RightSlot_ActiveChanged(object sender, ActiveChangedArgs e) {
 			// Image index 0 is ON.png and 1 is OFF.png.
-			int l = e.status ? 0 : 1;
-			if (bStatus.ImageIndex != l) bStatus.ImageIndex = l;
+			int imageIndex = e.status ? 0 : 1;
+			if (bStatus.ImageIndex != imageIndex) bStatus.ImageIndex = imageIndex;
 		}
 		
 		private void RightSlot_SlotNumberChanged(object sender, SlotNumberChangedArgs e) {
