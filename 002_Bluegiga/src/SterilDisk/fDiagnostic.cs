@@ -49,7 +49,7 @@ namespace SterilDisk
                 timeSec = diagnostic.getSecAboveMaximum();
                 // The device reports whole seconds. Converting through ticks keeps d.hh:mm:ss
                 // formatting, so 3725 s shows as 01:02:05.
-                tbMaxTime.Text = new TimeSpan((long)timeSec * (long)TimeSpan.TicksPerSecond).ToString();
+                tbMaxTime.Text = new TimeSpan((long)timeSec * TimeSpan.TicksPerSecond).ToString();
 
                 tbMaxThresholdCounts.Text = diagnostic.getMaximumThreshold().ToString();
                 tbMaxThresholdCelsius.Text = SDD.countsToCelsius(diagnostic.getMaximumThreshold()).ToString("##0.00");
@@ -57,7 +57,7 @@ namespace SterilDisk
                 tbMinThresholdCelsius.Text = SDD.countsToCelsius(diagnostic.getMinimumThreshold()).ToString("##0.00");
 
                 timeSec = diagnostic.getSecBelowMinimum();
-                tbMinTime.Text = new TimeSpan((long)timeSec * (long)TimeSpan.TicksPerSecond).ToString();
+                tbMinTime.Text = new TimeSpan((long)timeSec * TimeSpan.TicksPerSecond).ToString();
 
                 tbAbsoluteMinCounts.Text = diagnostic.getMinimum().ToString();
                 tbAbsoluteMinCelsius.Text = SDD.countsToCelsius(diagnostic.getMinimum()).ToString("##0.00");
@@ -131,17 +131,17 @@ namespace SterilDisk
             // The acquisition capacity is taken as half of flashSize. For example, flashSize 65536
             // gives 32768 acquisitions. With a period of 10 that is 327680 s, shown as 3.19:01:20.
             tbMemoryMaxAcq.Text = (SDD.flashSize / 2).ToString();
-            TimeSpan ts = new TimeSpan((long)TimeSpan.TicksPerSecond * (SDD.flashSize / 2) * (long)SDD.currentMission.period);
+            TimeSpan ts = new TimeSpan(TimeSpan.TicksPerSecond * (SDD.flashSize / 2) * (long)SDD.currentMission.period);
             tbMemoryMaxAcqLength.Text = ts.ToString();
             tbMemoryTotalAcq.Text = SDD.TotalAcq.ToString();
-            ts = new TimeSpan((long)TimeSpan.TicksPerSecond * SDD.TotalAcq * (long)SDD.currentMission.period);
+            ts = new TimeSpan(TimeSpan.TicksPerSecond * SDD.TotalAcq * (long)SDD.currentMission.period);
             tbMemoryTotalAcqLength.Text = ts.ToString();
             tbMemoryRemainingAcq.Text = (SDD.flashSize / 2 - SDD.TotalAcq).ToString();
-            ts = new TimeSpan((long)TimeSpan.TicksPerSecond * (SDD.flashSize / 2 - SDD.TotalAcq) * (long)SDD.currentMission.period);
+            ts = new TimeSpan(TimeSpan.TicksPerSecond * (SDD.flashSize / 2 - SDD.TotalAcq) * (long)SDD.currentMission.period);
             tbMemoryRemainingAcqLength.Text = ts.ToString();
             // The result is clamped to 0..100 because ProgressBar.Value throws outside its range.
             // perc is unsigned, so the lower check never triggers.
-            uint perc = (uint)SDD.TotalAcq * 100 / (SDD.flashSize / 2);
+            uint perc = SDD.TotalAcq * 100 / (SDD.flashSize / 2);
             if (perc > 100) perc = 100;
             if (perc < 0) perc = 0;
             pbMemory.Value = (int)perc;

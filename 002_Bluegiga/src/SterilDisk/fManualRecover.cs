@@ -67,7 +67,7 @@ namespace SterilDisk
             {
                 if (tbPDays == null || tbPHours == null || tbPMinutes == null || tbPSec == null) return;
                 // Splits seconds into fields, e.g. 90061 gives 1 day, 1 h, 1 min, 1 s.
-                TimeSpan ts = new TimeSpan((long)value * (long)TimeSpan.TicksPerSecond);
+                TimeSpan ts = new TimeSpan((long)value * TimeSpan.TicksPerSecond);
                 tbPDays.Text = ts.Days.ToString();
                 tbPHours.Text = ts.Hours.ToString();
                 tbPMinutes.Text = ts.Minutes.ToString();
