@@ -192,8 +192,7 @@ namespace SterilDisk
         public override void setCountMinimum(float cnt)
         {
             ZalnoTec.TinyPositiveFloat tinyFloat = new ZalnoTec.TinyPositiveFloat(cnt);
-            UInt16 temp = (UInt16)tinyFloat.value;
-            byte[] B = BitConverter.GetBytes(temp);
+            byte[] B = BitConverter.GetBytes(tinyFloat.value);
             data[CNT_THRESHOLD_MAX + 0] = B[0];
             data[CNT_THRESHOLD_MAX + 1] = B[1];
         }
@@ -201,8 +200,7 @@ namespace SterilDisk
         public override void setCountMaximum(float cnt)
         {
             ZalnoTec.TinyPositiveFloat tinyFloat = new ZalnoTec.TinyPositiveFloat(cnt);
-            UInt16 temp = (UInt16)tinyFloat.value;
-            byte[] B = BitConverter.GetBytes(temp);
+            byte[] B = BitConverter.GetBytes(tinyFloat.value);
             data[CNT_THRESHOLD_MIN + 0] = B[0];
             data[CNT_THRESHOLD_MIN + 1] = B[1];
         }

@@ -99,8 +99,7 @@ namespace SterilDisk
                 if (s.Position >= s.Length)
                     return null;
                 BinaryFormatter binaryFormatter = new BinaryFormatter();
-                MARKERS m = (MARKERS)binaryFormatter.Deserialize(s);
-                return m;
+                return (MARKERS)binaryFormatter.Deserialize(s);
             }
             catch (Exception e)
             {

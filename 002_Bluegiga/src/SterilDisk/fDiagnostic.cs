@@ -353,8 +353,7 @@ namespace SterilDisk
                     {
                         if (countDown < num)
                         {
-                            Int32 value = BitConverter.ToInt32(answer.content, pos);
-                            dgvTCTable.Rows.Add(value.ToString());
+                            dgvTCTable.Rows.Add(BitConverter.ToInt32(answer.content, pos).ToString());
                             countDown++;
                         }
 
@@ -484,8 +483,7 @@ namespace SterilDisk
                 return;
             }
 
-            float cels = SDD.countsToCelsius(cnt);
-            tbCelsius.Text = cels.ToString("##0.000");
+            tbCelsius.Text = SDD.countsToCelsius(cnt).ToString("##0.000");
         }
 
         private void bCelsius2Count_Click(object sender, EventArgs e)
@@ -497,8 +495,7 @@ namespace SterilDisk
                 return;
             }
 
-            double cnt = SDD.celsiusToCounts(cels);
-            tbCount.Text = cnt.ToString("#0.00000");
+            tbCount.Text = SDD.celsiusToCounts(cels).ToString("#0.00000");
 
         }
 
