@@ -297,7 +297,7 @@ namespace SterilDisk
             dgvTCTable.Rows.Clear();
 
             Int16 num = 0;
-            Int16 countDown = 0;
+            Int16 rowsAdded = 0;
 
             try
             {
@@ -351,10 +351,10 @@ namespace SterilDisk
                     // skipped but still advance pos.
                     while (pos < answer.size)
                     {
-                        if (countDown < num)
+                        if (rowsAdded < num)
                         {
                             dgvTCTable.Rows.Add(BitConverter.ToInt32(answer.content, pos).ToString());
-                            countDown++;
+                            rowsAdded++;
                         }
 
                         pos += 4;
