@@ -380,13 +380,13 @@ namespace SterilDisk
             byte[] bdatetime = BitConverter.GetBytes(d0.ToBinary());
             byte[] btemperature = BitConverter.GetBytes(t0);
             int q = 0;
-            bool flag0 = false;
+            bool prevPhaseBit = false;
             for (int i = 0; i < sterilDiskDevice.TotalAcq; i++)
             {
                 ushort v0 = sterilDiskDevice.getLoggedReading((ushort)i);
                 if ((v0 & 1) != 0)
                 {
-                    if (!flag0)
+                    if (!prevPhaseBit)
                     {
                         for (p = 0; p < 12; p++)
                         {
@@ -453,11 +453,11 @@ namespace SterilDisk
                         p = 0;
                         q++;
                     }
-                    flag0 = true;
+                    prevPhaseBit = true;
                 }
                 else
                 {
-                    flag0 = false;
+                    prevPhaseBit = false;
                 }
                 realTemperatures[i] = v[p];
                 if (p < 11)
