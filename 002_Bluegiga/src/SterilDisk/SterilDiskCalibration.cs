@@ -421,25 +421,25 @@ namespace SterilDisk
                                 }
                                 else
                                 {
-                                    DateTime d3 = d0.AddSeconds(60 * q);
-                                    DateTime d4 = DateTime.FromBinary(BitConverter.ToInt64(bdatetime, 0));
-                                    while (d4 < d3)
+                                    DateTime dueTime = d0.AddSeconds(60 * q);
+                                    DateTime fileTime = DateTime.FromBinary(BitConverter.ToInt64(bdatetime, 0));
+                                    while (fileTime < dueTime)
                                     {
                                         ins = loadRealTemperatureCheck(ins);
                                         if (ins == null)
                                             break;
                                         ins.Read(bdatetime, 0, bdatetime.Length);
                                         ins.Read(btemperature, 0, btemperature.Length);
-                                        d4 = DateTime.FromBinary(BitConverter.ToInt64(bdatetime, 0));
+                                        fileTime = DateTime.FromBinary(BitConverter.ToInt64(bdatetime, 0));
                                     }
-                                    if (d3 > d4)
+                                    if (dueTime > fileTime)
                                     {
                                         ins = loadRealTemperatureCheck(ins);
                                         if (ins != null)
                                         {
                                             ins.Read(bdatetime, 0, bdatetime.Length);
                                             ins.Read(btemperature, 0, btemperature.Length);
-                                            d4 = DateTime.FromBinary(BitConverter.ToInt64(bdatetime, 0));
+                                            fileTime = DateTime.FromBinary(BitConverter.ToInt64(bdatetime, 0));
                                         }
                                     }
                                 }
