@@ -48,10 +48,10 @@ namespace SterilDisk
             get
             {
                 if (tbPDays == null || tbPHours == null || tbPMinutes == null || tbPSec == null) return 0;
-                uint val = 0;
+                uint pd = 0;
                 // An empty box counts as zero; any non-numeric or negative entry makes the whole
                 // rate 0, which the accept button refuses.
-                if (tbPDays.Text.Length > 0 && !uint.TryParse(tbPDays.Text, out val)) return 0;
+                if (tbPDays.Text.Length > 0 && !uint.TryParse(tbPDays.Text, out pd)) return 0;
                 uint ph = 0;
                 if (tbPHours.Text.Length > 0 && !uint.TryParse(tbPHours.Text, out ph)) return 0;
                 uint pm = 0;
@@ -61,7 +61,7 @@ namespace SterilDisk
                 // Rate in seconds: days*86400 + hours*3600 + minutes*60 + seconds, e.g. 1 day 2 h
                 // 3 min 4 s gives 93784. The sum is unchecked uint arithmetic, so very large
                 // entries wrap around.
-                return val * 24 * 3600 + ph * 3600 + pm * 60 + ps;
+                return pd * 24 * 3600 + ph * 3600 + pm * 60 + ps;
             }
             private set
             {
