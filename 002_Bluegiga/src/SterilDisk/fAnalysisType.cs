@@ -1,11 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using System.IO.Ports;
-using System.Data.SqlClient;
-using System.Media;
-using System.Management;
-using System.Data.OleDb;
 
 namespace SterilDisk
 {
