@@ -86,9 +86,9 @@ namespace SterilDisk
             cbStop.Checked = SDD.currentMission.can_stop;
             // Bits 8, 9 and 10 of the model word carry the battery, high-speed and float-precision
             // features. The model is also shown in hex above.
-            cbMeasureBattery.Checked = ((SDD.model & (1 << 8)) != 0);
-            cbHiSpeed.Checked = ((SDD.model & (1 << 9)) != 0);
-            cbFloatPrecision.Checked = ((SDD.model & (1 << 10)) != 0);
+            cbMeasureBattery.Checked = ((SDD.model & SterilDiskDevice.BATTERY_MEASURE) != 0);
+            cbHiSpeed.Checked = ((SDD.model & SterilDiskDevice.HI_SPEED) != 0);
+            cbFloatPrecision.Checked = ((SDD.model & SterilDiskDevice.FLOAT_COUNT) != 0);
             cbManualStart.Checked = SDD.can_start_manually;
             cbCanRecover.Checked = SDD.can_recover;
             cbRecoverable.Checked = SDD.recover_available;
@@ -119,14 +119,14 @@ namespace SterilDisk
 
             // Mission state bits: 15 started, 14 stopped, 13 memory full, 11 manual start, 10
             // radio, 8 start above, 7 start below, 0 raw data.
-            cMissionStarted.Checked = ((SDD.currentMission.flags & (1 << 15)) != 0);
-            cMissionStopped.Checked = ((SDD.currentMission.flags & (1 << 14)) != 0);
-            cMissionMemFull.Checked = ((SDD.currentMission.flags & (1 << 13)) != 0);
+            cMissionStarted.Checked = ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_STARTED) != 0);
+            cMissionStopped.Checked = ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_STOPPED) != 0);
+            cMissionMemFull.Checked = ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_MEMFULL) != 0);
             cMissionManualStart.Checked = ((SDD.currentMission.flags & (1 << 11)) != 0);
-            cMissionRadio.Checked = ((SDD.currentMission.flags & (1 << 10)) != 0);
-            cMissionStartAbove.Checked = ((SDD.currentMission.flags & (1 << 8)) != 0);
-            cMissionStartBelow.Checked = ((SDD.currentMission.flags & (1 << 7)) != 0);
-            cMissionRawData.Checked = ((SDD.currentMission.flags & (1 << 0)) != 0);
+            cMissionRadio.Checked = ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_RADIO) != 0);
+            cMissionStartAbove.Checked = ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_START_ABOVE) != 0);
+            cMissionStartBelow.Checked = ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_START_BELOW) != 0);
+            cMissionRawData.Checked = ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_RAW_DATA) != 0);
 
             // The acquisition capacity is taken as half of flashSize. For example, flashSize 65536
             // gives 32768 acquisitions. With a period of 10 that is 327680 s, shown as 3.19:01:20.
