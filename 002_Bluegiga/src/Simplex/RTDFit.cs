@@ -100,14 +100,14 @@ namespace Simplex
 
 		public override Double theFunction(Double[] point)
 		{
-			parallelResistor = point[0];
+			parallelResistor = point[parallelResistorIdx];
 
-			comparisonResistor = point[1];
+			comparisonResistor = point[comparisonResistorIdx];
 
-			ntcA = point[2];
-			ntcB = point[3];
-			ntcC = point[4];
-			ntcD = point[5];
+			ntcA = point[ntcAidx];
+			ntcB = point[ntcBidx];
+			ntcC = point[ntcCidx];
+			ntcD = point[ntcDidx];
 
 			Double res = 0;
 
@@ -136,16 +136,16 @@ namespace Simplex
 			for (Int32 i = 0; i < NUMPARAMS + 1; i++)
 			{
 				simplex[i] = new Double[NUMPARAMS];
-				simplex[i][0] = 0.0;
-				simplex[i][1] = RTDFit.comparisonResistorStd;
-				simplex[i][2] = RTDFit.ntcAstd;
-				simplex[i][3] = RTDFit.ntcBstd;
-				simplex[i][4] = RTDFit.ntcCstd;
-				simplex[i][5] = 0.0;
+				simplex[i][parallelResistorIdx] = 0.0;
+				simplex[i][comparisonResistorIdx] = RTDFit.comparisonResistorStd;
+				simplex[i][ntcAidx] = RTDFit.ntcAstd;
+				simplex[i][ntcBidx] = RTDFit.ntcBstd;
+				simplex[i][ntcCidx] = RTDFit.ntcCstd;
+				simplex[i][ntcDidx] = 0.0;
 			}
 
-			simplex[1][0] *= 1.10;
-			simplex[1][1] *= 1.10;
+			simplex[1][parallelResistorIdx] *= 1.10;
+			simplex[1][comparisonResistorIdx] *= 1.10;
 
 			for (Int32 i = 2; i <= NUMPARAMS; i++) simplex[i][i - 1] *= 1.10;
 

@@ -101,12 +101,12 @@ namespace Simplex
 		/// </summary>
 		public override  Double theFunction(Double[] point)
 		{
-			comparisonResistor=point[0];
+			comparisonResistor=point[MYcomparisonResistorIdx];
 
-			ntcA=point[1];
-			ntcB=point[2];
-			ntcC=point[3];
-			ntcD=point[4];
+			ntcA=point[MYntcAidx];
+			ntcB=point[MYntcBidx];
+			ntcC=point[MYntcCidx];
+			ntcD=point[MYntcDidx];
 
 			Double res=0;
 
@@ -223,16 +223,16 @@ namespace Simplex
 			for (Int32 i=0; i<MYNUMPARAMS+1; i++)
 			{
 				simplex[i] = new Double[MYNUMPARAMS];
-				simplex[i][0]=comparisonResistor;
-				simplex[i][1]=ntcAstd;
-				simplex[i][2]=ntcBstd;
-				simplex[i][3]=ntcCstd;
-				simplex[i][4]=ntcDstd;
+				simplex[i][MYcomparisonResistorIdx]=comparisonResistor;
+				simplex[i][MYntcAidx]=ntcAstd;
+				simplex[i][MYntcBidx]=ntcBstd;
+				simplex[i][MYntcCidx]=ntcCstd;
+				simplex[i][MYntcDidx]=ntcDstd;
 
 			}
 
-			simplex[1][0]*=1.10;
-			simplex[1][1]*=1.10;
+			simplex[1][MYcomparisonResistorIdx]*=1.10;
+			simplex[1][MYntcAidx]*=1.10;
 
 			for (Int32 i=2; i<=MYNUMPARAMS; i++) simplex[i][i-1]*=1.10;
 

@@ -156,7 +156,7 @@ namespace SolnoRel
                         return false;
                     if (b == 0xff)
                     {
-                        rcvState = 1;
+                        rcvState = stWaitDest;
                         rcvSubState = 0;
                         rcvChecksum2 = rcvChecksum1 = 0;
                         continue;
