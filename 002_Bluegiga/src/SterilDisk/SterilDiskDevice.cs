@@ -268,9 +268,9 @@ namespace SterilDisk
             get
             {
                 StringBuilder sb = new StringBuilder();
-                // OFS_NTCB is used here only as the number 16. The description holds at most 16
-                // characters, NUL-padded, and is read up to the first 0.
-                for (int i = 0; i < OFS_NTCB; i++)
+                // The description holds at most 16 characters, NUL-padded, and is read up to the
+                // first 0.
+                for (int i = 0; i < 16; i++)
                 {
                     char c = (char)E2ROM[OFS_DESCRIPTION + i];
                     if (c == 0) break;
@@ -280,7 +280,7 @@ namespace SterilDisk
             }
             set
             {
-                for(int i=0;i<OFS_NTCB;i++)
+                for(int i=0;i<16;i++)
                     E2ROM[OFS_DESCRIPTION+i] = (byte)(i<value.Length?value[i]:0);
  
             }
