@@ -183,7 +183,7 @@ namespace SolnoRel
         public bool reopen(uint baud)
         {
             if (port == null) throw new errorNOPORT();
-            string oppa = port.PortName;
+            string portName = port.PortName;
             close();
             int start = Environment.TickCount;
             do {}
@@ -193,7 +193,7 @@ namespace SolnoRel
             {
                 baudRate = baud;
                 // Unlike open, the channel is ORed in at any baud rate here.
-                port = new SerialPort(oppa, (int)baud | (int)channel);
+                port = new SerialPort(portName, (int)baud | (int)channel);
                 port.ReadBufferSize = 6000;
                 port.DtrEnable = true;
                 port.Open();
