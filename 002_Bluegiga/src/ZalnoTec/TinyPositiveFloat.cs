@@ -62,26 +62,26 @@ namespace ZalnoTec
 
         public static explicit operator float(TinyPositiveFloat tinyPositiveFloat)
         {
-            uint RET1, RET2, RET3;
+            uint mantissa, exponent, bits;
 
-            // The mantissa keeps its low 13 bits. RET2 holds the 3-bit exponent.
-            RET1 = (uint)((uint)tinyPositiveFloat.value & 0x1FFF);
-            RET2 = (uint)((uint)tinyPositiveFloat.value >> TINYFLOAT_DECIMAL_DIGITS);
+            // The mantissa keeps its low 13 bits, and the exponent is the top 3 bits.
+            mantissa = (uint)((uint)tinyPositiveFloat.value & 0x1FFF);
+            exponent = (uint)((uint)tinyPositiveFloat.value >> TINYFLOAT_DECIMAL_DIGITS);
 
-            if (RET2 == 0)
+            if (exponent == 0)
             {
                 // Denormal values are the raw mantissa over 65536, with no implicit leading 1.
-                return ((float)RET1) / 0x10000;
+                return ((float)mantissa) / 0x10000;
             }
 
             // Rebiases to IEEE single precision, whose exponent bias is 127. Exponent field 4 maps
             // to 127, which is 2^0.
-            RET2 += (uint)(127 - TINYFLOAT_EXPONENT_ZERO);
+            exponent += (uint)(127 - TINYFLOAT_EXPONENT_ZERO);
             // Shifts the 13-bit mantissa left by 10 to fill the top of the 23-bit IEEE mantissa.
             // The sign bit stays 0.
-            RET3 = (uint)((RET2 << 23) | (RET1 << (23 - TINYFLOAT_DECIMAL_DIGITS)));
+            bits = (uint)((exponent << 23) | (mantissa << (23 - TINYFLOAT_DECIMAL_DIGITS)));
 
-            return BitConverter.ToSingle(BitConverter.GetBytes(RET3), 0);
+            return BitConverter.ToSingle(BitConverter.GetBytes(bits), 0);
         }
 
         public TinyPositiveFloat(double d)
