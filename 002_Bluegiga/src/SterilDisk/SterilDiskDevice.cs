@@ -844,7 +844,7 @@ namespace SterilDisk
             return complete;
         }
 
-        public void writeE2Rom2()
+        public void writeE2ROMUserArea()
         {
             packetNET_WRITE_E2ROM packetSend = new packetNET_WRITE_E2ROM();
             packetNET_WRITE_E2ROM packetRecv = new packetNET_WRITE_E2ROM();
@@ -903,7 +903,8 @@ namespace SterilDisk
             try
             {
                 // The first pass writes the lower half in 64-byte packets starting at sequence 0.
-                // writeE2Rom2 then writes from byte 512 starting at sequence 8, which is 512 / 64.
+                // writeE2ROMUserArea then writes from byte 512 starting at sequence 8, which is
+                // 512 / 64.
                 while (offset < e2romSize/2)
                 {
                     packetSend.sequence = sequence;
@@ -929,7 +930,7 @@ namespace SterilDisk
                         if (++timeouts > 5) throw;
                     }
                 }
-                writeE2Rom2();
+                writeE2ROMUserArea();
                 
                 complete = true;
             }

@@ -834,7 +834,7 @@ namespace SterilDisk
                                             MN.ShowDialog();
                                         }
                                         SDD.E2note = MN.tbNote.Text;
-                                        SDD.writeE2Rom2();
+                                        SDD.writeE2ROMUserArea();
                                     }
                                     catch (SolnoRel.error) { }
                                 }
@@ -872,7 +872,7 @@ namespace SterilDisk
 
                             }
                             SDD.E2note = F.tbNote.Text;
-                            try { SDD.writeE2Rom2(); } catch (SolnoRel.error ex1) { Error_Show(ex1.ToString()); }
+                            try { SDD.writeE2ROMUserArea(); } catch (SolnoRel.error ex1) { Error_Show(ex1.ToString()); }
 
                         }
                     }
