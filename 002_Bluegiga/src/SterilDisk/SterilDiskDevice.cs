@@ -1827,7 +1827,7 @@ namespace SterilDisk
              
 
         // results are int counts of the ADC (0-32767)
-        private void sampleCalibrationData1(double v0, double v1, int n)
+        private void sampleCalibrationSegment(double v0, double v1, int n)
         {
             // v1 is turned from an end value into a per-sample step. Example: 20 to 40 over 600
             // samples gives a step of 1/30 °C.
@@ -1895,7 +1895,7 @@ namespace SterilDisk
                                    };
 
             for (int i = 0; i <= guidelines.GetUpperBound(0); i++)
-                sampleCalibrationData1(guidelines[i, 0], guidelines[i, 1], (int)(60 * guidelines[i, 2]));
+                sampleCalibrationSegment(guidelines[i, 0], guidelines[i, 1], (int)(60 * guidelines[i, 2]));
         }
 
         public bool Save(string dir, bool OnlySerialName)
