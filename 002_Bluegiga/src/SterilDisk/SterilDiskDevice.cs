@@ -1790,13 +1790,13 @@ namespace SterilDisk
             // An index above TotalAcq returns 0, which is not the 0xFFFF end marker.
             if (read > TotalAcq) return 0;
             // device has 255 bytes in each "Block"
-            int reader = (int)(read * 2 / 255);   //the actual "Block"
+            int block = (int)(read * 2 / 255);   //the actual "Block"
             int offset = (int)(read * 2 % 255);  //the "byte" at the actual "Block"
 
             /*Creates communication for obtain packet and fill packet*/
             packetNET_READ_FLASH packetSend = new packetNET_READ_FLASH();
             packetNET_READ_FLASH packetRecv = new packetNET_READ_FLASH();
-            packetSend.sequence = (ushort)reader;//we need the block
+            packetSend.sequence = (ushort)block;//we need the block
 
             /*Try to exchange information, if theres no answer makes a deal of 5 tries and raise error*/
             int intento;
