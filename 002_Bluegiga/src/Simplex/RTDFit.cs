@@ -113,7 +113,7 @@ namespace Simplex
 
 			for (Int32 i = 0; i < counts.Length; i++)
 			{
-				Double n_temp = (Double)this.countsToCelsius((Single)counts[i]);
+				Double n_temp = this.countsToCelsius((Single)counts[i]);
 				n_temp -= temperature[i];
 				n_temp *= n_temp;
 

@@ -50,7 +50,7 @@ namespace Simplex
 		{
 			Double R;
 
-			R=(Double)counts/unitCount*comparisonResistor;
+			R=counts/unitCount*comparisonResistor;
 
 			if (parallelResistor!=0.0)
 			{
@@ -73,7 +73,7 @@ namespace Simplex
 			t*=R;
 			t+=ntcA;
 
-			Double temperature=(Double)(1.0/t-273.15);
+			Double temperature=1.0/t-273.15;
 
 			return temperature;
 		}
@@ -124,7 +124,7 @@ namespace Simplex
 
 		Double resistanceToCelsius(Double r)
 		{
-			if (r<=0.0) return (Double)(1000000.0)*(1.0-r);
+			if (r<=0.0) return (1000000.0)*(1.0-r);
 
 			Double R=Math.Log(r);
 			Double t=ntcDstd;
@@ -132,7 +132,7 @@ namespace Simplex
 			t=t*R+ntcBstd;
 			t=t*R+ntcAstd;
 
-			Double ntcTemperature=(Double)(1.0/t-273.15);
+			Double ntcTemperature=1.0/t-273.15;
 
 			return ntcTemperature;
 		}
@@ -161,7 +161,7 @@ namespace Simplex
 					low=mid;
 			}
 
-			return (Double)((high+low)/2.0);
+			return (high+low)/2.0;
 		}
 
 		/// <summary>

@@ -271,7 +271,7 @@ namespace SolnoRel
             if (sndEscape != 0)
                 if (!putRawByte(sndEscape)) throw new errorNOPORT();
 
-            if ((object)io is deviceRS232HD)
+            if (io is deviceRS232HD)
             {
                 if (((deviceRS232HD)io).port.BaudRate == 9600)
                 {

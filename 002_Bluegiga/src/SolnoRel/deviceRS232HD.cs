@@ -193,7 +193,7 @@ namespace SolnoRel
             {
                 baudRate = baud;
                 // Unlike open, the channel is ORed in at any baud rate here.
-                port = new SerialPort(portName, (int)baud | (int)channel);
+                port = new SerialPort(portName, (int)baud | channel);
                 port.ReadBufferSize = 6000;
                 port.DtrEnable = true;
                 port.Open();
@@ -343,7 +343,7 @@ namespace SolnoRel
             return true;
         }
 
-        public void setChannel(byte c) { channel = (byte)c;  }
+        public void setChannel(byte c) { channel = c;  }
         public byte getChannel() { return channel; }
 
         //@Version1.5.3.3 When port were remotted when security settings don't alow this

@@ -1734,9 +1734,9 @@ namespace SterilDisk
             // A reading past the end of the buffer is reported as 0xFFFF, the same value as erased
             // flash, so callers stop there as they would at the end of the recording.
             if ((n + 1) >= FLASH.Length) return 0xFFFF;
-            k = (ushort)(FLASH[n + 1]);
+            k = FLASH[n + 1];
             k <<= 8;
-            k |= (ushort)(FLASH[n]);
+            k |= FLASH[n];
 
             if ((model & FLOAT_COUNT) == FLOAT_COUNT) return k;
 
@@ -1752,16 +1752,16 @@ namespace SterilDisk
                     // next reading below.
                     if (n != 0)
                     {
-                        k1 = (ushort)(FLASH[n - 2 + 1]);
+                        k1 = FLASH[n - 2 + 1];
                         k1 <<= 8;
-                        k1 |= (ushort)(FLASH[n - 2]);
+                        k1 |= FLASH[n - 2];
 
                     }
                     if (n + 2 + 1 < FLASH.Length)
                     {
-                        k3 = (ushort)(FLASH[n + 2 + 1]);
+                        k3 = FLASH[n + 2 + 1];
                         k3 <<= 8;
-                        k3 |= (ushort)(FLASH[n + 2]);
+                        k3 |= FLASH[n + 2];
 
                         // end or read
                         if (n == 0 && k3 == 0xFFFF) return k;
@@ -2109,7 +2109,7 @@ namespace SterilDisk
                 if (cel >= min)
                 {
 
-                    dt = tickSeconds(cel) * (double)currentMission.period;
+                    dt = tickSeconds(cel) * currentMission.period;
                     double t = time + dt;
 
                     if (t > start)
@@ -2150,7 +2150,7 @@ namespace SterilDisk
 
             if (cel < min) return 0;
 
-            dt = tickSeconds(cel) * (double)currentMission.period;
+            dt = tickSeconds(cel) * currentMission.period;
             double t = time + dt;
 
             if (t > start)

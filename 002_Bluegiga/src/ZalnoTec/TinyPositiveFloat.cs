@@ -23,7 +23,7 @@ namespace ZalnoTec
         /// </summary>
         public static explicit operator double(TinyPositiveFloat tinyPositiveFloat)
         {
-            return (double)(float)tinyPositiveFloat;
+            return (float)tinyPositiveFloat;
         }
 
         /// <summary>
@@ -65,8 +65,8 @@ namespace ZalnoTec
             uint mantissa, exponent, bits;
 
             // The mantissa keeps its low 13 bits, and the exponent is the top 3 bits.
-            mantissa = (uint)((uint)tinyPositiveFloat.value & 0x1FFF);
-            exponent = (uint)((uint)tinyPositiveFloat.value >> TINYFLOAT_DECIMAL_DIGITS);
+            mantissa = (uint)tinyPositiveFloat.value & 0x1FFF;
+            exponent = (uint)tinyPositiveFloat.value >> TINYFLOAT_DECIMAL_DIGITS;
 
             if (exponent == 0)
             {
@@ -76,10 +76,10 @@ namespace ZalnoTec
 
             // Rebiases to IEEE single precision, whose exponent bias is 127. Exponent field 4 maps
             // to 127, which is 2^0.
-            exponent += (uint)(127 - TINYFLOAT_EXPONENT_ZERO);
+            exponent += 127 - TINYFLOAT_EXPONENT_ZERO;
             // Shifts the 13-bit mantissa left by 10 to fill the top of the 23-bit IEEE mantissa.
             // The sign bit stays 0.
-            bits = (uint)((exponent << 23) | (mantissa << (23 - TINYFLOAT_DECIMAL_DIGITS)));
+            bits = (exponent << 23) | (mantissa << (23 - TINYFLOAT_DECIMAL_DIGITS));
 
             return BitConverter.ToSingle(BitConverter.GetBytes(bits), 0);
         }
@@ -123,7 +123,7 @@ namespace ZalnoTec
                 // code is 0xC800. The fraction is truncated, not rounded.
                 d--;
                 d *= (1 << TINYFLOAT_DECIMAL_DIGITS);
-                uint RET = (uint)(uint)(ushort)d | (uint)((uint)n << TINYFLOAT_DECIMAL_DIGITS);
+                uint RET = (ushort)d | ((uint)n << TINYFLOAT_DECIMAL_DIGITS);
                 value = (UInt16)RET;
             }
             else
@@ -210,7 +210,7 @@ namespace ZalnoTec
                 return;
             }
 
-            value = (ushort)((uint)((uint)power << TINYFLOAT_DECIMAL_DIGITS) | (uint)(num & (ushort)((1 << TINYFLOAT_DECIMAL_DIGITS) - 1)));
+            value = (ushort)(((uint)power << TINYFLOAT_DECIMAL_DIGITS) | (num & ((1 << TINYFLOAT_DECIMAL_DIGITS) - 1)));
         }
 
         public TinyPositiveFloat(ushort value)
