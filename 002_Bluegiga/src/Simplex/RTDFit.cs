@@ -149,8 +149,7 @@ namespace Simplex
 
 			for (Int32 i = 2; i <= NUMPARAMS; i++) simplex[i][i - 1] *= 1.10;
 
-			Double[] res = findMinimum();
-			return res;
+			return findMinimum();
 		}
 	}
 }

@@ -312,8 +312,7 @@ namespace Simplex
 			double T, Tmax = 100, Tmin = 0.01 ;
 			while (Tmax - Tmin > 0.000001) {
 				T = (Tmax + Tmin) / 2 ;
-				double a = resistanceToCelsius((float)T) ;
-				if (a < t) Tmax = T ;
+				if (resistanceToCelsius((float)T) < t) Tmax = T ;
 				else Tmin = T ;
 			}
 			 

@@ -73,9 +73,7 @@ namespace Simplex
 			t*=R;
 			t+=ntcA;
 
-			Double temperature=1.0/t-273.15;
-
-			return temperature;
+			return 1.0/t-273.15;
 		}
 
 		public SteinhartHartFitI(Boolean FLOAT_COUNT)
@@ -132,9 +130,7 @@ namespace Simplex
 			t=t*R+ntcBstd;
 			t=t*R+ntcAstd;
 
-			Double ntcTemperature=1.0/t-273.15;
-
-			return ntcTemperature;
+			return 1.0/t-273.15;
 		}
 
 		/// <summary>
@@ -153,9 +149,7 @@ namespace Simplex
 			{
 				mid=(high+low)/2.0;
 
-				Double tTemp=resistanceToCelsius(mid);
-
-				if (tTemp<t)
+				if (resistanceToCelsius(mid)<t)
 					high=mid;
 				else
 					low=mid;

@@ -1837,11 +1837,10 @@ namespace SterilDisk
                 ushort c = (ushort)(celsiusToCounts(v0) + 0.5);
 
 
-                int time = (int)sampleCalibrationDataTime;
                 // Bit 0 of each sample flips every AVERAGES_COUNT time units, and the temperature
                 // value is kept in the upper bits. Example: time 0..4 clears the bit and time 5..9
                 // sets it.
-                if ((time / AVERAGES_COUNT % 2) != 0) c |= 1; else c &= 0xFFFE;
+                if (((int)sampleCalibrationDataTime / AVERAGES_COUNT % 2) != 0) c |= 1; else c &= 0xFFFE;
                 FLASH[totalAcq * 2] = (byte)(c);
                 FLASH[totalAcq * 2 + 1] = (byte)(c >> 8);
                 totalAcq++;
@@ -2002,9 +2001,8 @@ namespace SterilDisk
                 ins.Read(aux, 0, aux.Length);
                 try 
                 {
-                    long l=BitConverter.ToInt64(aux, 0);
                     // Tick values outside the DateTime range throw here, and the file is rejected.
-                    currentMission.epoch = currentMission.epoch.AddTicks(l); 
+                    currentMission.epoch = currentMission.epoch.AddTicks(BitConverter.ToInt64(aux, 0)); 
                 }
                 catch(Exception e){
                     return false;

@@ -60,9 +60,7 @@ namespace ZalnoTec
                 }
             }
 
-            Vector<double> C = A.LU().Solve(b);
-
-            return C.ToArray();
+            return A.LU().Solve(b).ToArray();
         }
 
         public static double evalPoly(double[] C, double x)

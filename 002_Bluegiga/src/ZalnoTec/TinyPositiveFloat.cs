@@ -123,8 +123,7 @@ namespace ZalnoTec
                 // code is 0xC800. The fraction is truncated, not rounded.
                 d--;
                 d *= (1 << TINYFLOAT_DECIMAL_DIGITS);
-                uint RET = (ushort)d | ((uint)n << TINYFLOAT_DECIMAL_DIGITS);
-                value = (UInt16)RET;
+                value = (UInt16)((ushort)d | ((uint)n << TINYFLOAT_DECIMAL_DIGITS));
             }
             else
                 value = 0;
