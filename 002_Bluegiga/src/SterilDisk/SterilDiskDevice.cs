@@ -1043,7 +1043,6 @@ namespace SterilDisk
                         case 4: return SterilDiskDeviceType.TC_DISK;
                         default: return SterilDiskDeviceType.STERILDISK;                                                         
                     }
-                break;
 
                     // SCYL
                 case 1:
@@ -1055,7 +1054,6 @@ namespace SterilDisk
                         case 4: return SterilDiskDeviceType.TC_MICRO;
                         default: return SterilDiskDeviceType.STERILCYL;                                                         
                     }
-                break;
 
                     // RADIO
                 case 2:
@@ -1068,7 +1066,6 @@ namespace SterilDisk
                             
                         default: return SterilDiskDeviceType.S_RADIO;                                                         
                     }
-                break;
 
                     // TempStick Radio
                 case 3:
