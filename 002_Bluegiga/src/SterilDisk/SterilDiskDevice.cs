@@ -1279,7 +1279,7 @@ namespace SterilDisk
                     {
                         GetBatteryLevel();
                     }
-                    catch (Exception e) {  }
+                    catch (Exception) {  }
                 }
             }
 
@@ -1522,7 +1522,7 @@ namespace SterilDisk
             {
                 communication.exchangePacket(packetSend, packetRecv, 2000);
             }
-            catch (Exception e) { }
+            catch (Exception) { }
             read.error = packetRecv.error;
             read.value = packetRecv.value;
         }
@@ -1541,7 +1541,7 @@ namespace SterilDisk
                 {
                     communication.exchangePacket(packetSend, packetRecv, 1000);
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                    continue;
                 }
@@ -1576,7 +1576,7 @@ namespace SterilDisk
                 {
                     communication.exchangePacket(packetSend, packetRecv, 1000);
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     continue;
                 }
@@ -1611,7 +1611,7 @@ namespace SterilDisk
                 {
                     communication.exchangePacket(packetSend, packetRecv, 1500);
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     continue;
                 }
@@ -1678,7 +1678,7 @@ namespace SterilDisk
                         continue;
                     }
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     communication.getReaderPort().flush();
                     int now = System.Environment.TickCount;
@@ -2001,7 +2001,7 @@ namespace SterilDisk
                     // Tick values outside the DateTime range throw here, and the file is rejected.
                     currentMission.epoch = currentMission.epoch.AddTicks(BitConverter.ToInt64(aux, 0)); 
                 }
-                catch(Exception e){
+                catch(Exception){
                     return false;
                 }
                 aux = BitConverter.GetBytes(currentMission.time);
@@ -2058,7 +2058,7 @@ namespace SterilDisk
                     }
                 }
             }
-            catch (Exception e) { }
+            catch (Exception) { }
 
             Markers = MARKERS.Load(s);
             if (Markers == null) Markers = new MARKERS();
