@@ -1858,7 +1858,7 @@ namespace SterilDisk
             this.model = 1;
             this.version = 1;
             this.epoch = new DateTime(2000, 1, 1, 0, 0, 0);
-            this.time = (169);
+            this.time = 169;
             this.flashSize = (30 * 1024);
             this.e2romSize = 1024;
             this.totalAcq = 0;

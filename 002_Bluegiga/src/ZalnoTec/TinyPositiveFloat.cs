@@ -163,9 +163,7 @@ namespace ZalnoTec
                 power--;
             }
 
-            {
-                num /= den;
-            }
+            num /= den;
 
             if (num == 0)
             {
