@@ -1,17 +1,3 @@
-using System.Drawing.Printing;
-using System.IO.Compression;
-using System.IO.Ports;
-using SterilDisk;
-using System.Management;
-using MathNet.Numerics.LinearAlgebra;
-using System.Windows.Forms.DataVisualization.Charting;
-using System.Windows.Forms;
-using System.Media;
-using System.Drawing.Drawing2D;
-using Newtonsoft.Json;
-
-
-
 namespace SterilDisk
 {
     /// <summary>
