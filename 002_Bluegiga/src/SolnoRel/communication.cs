@@ -37,7 +37,7 @@ namespace SolnoRel
         public communication()
         {
             rcvState = stWaitStart;
-            rcvSubState = stWaitStart;
+            rcvSubState = 0;
             rcvPacket = new packet();
             io = null;
         }
