@@ -225,7 +225,7 @@ namespace SterilDisk
         private void cbProfiles_SelectedIndexChanged(object sender, EventArgs e)
         {
             PROFILES.PROFILE profile = (PROFILES.PROFILE)cbProfiles.SelectedItem;
-            if (profile != null && profile != null)
+            if (profile != null)
                 ttHint.SetToolTip(cbProfiles, "T =" + profile.MaxT.ToString("#0.0") + " F0/PU=" + profile.MaxP.ToString("#0.0"));
         }
 
