@@ -398,7 +398,7 @@ namespace SterilDisk
             // A flags value of exactly 0 or 1024 is treated like a stopped or failed mission: the
             // start button offers Start, and DownloadAll is set so the next download asks for all
             // stored data.
-            if (sdm.flags == 0 || sdm.flags == 1024)
+            if (sdm.flags == 0 || sdm.flags == SterilDiskMission.ACQ_FLAG_RADIO)
             {
                 lStart.Text = locRM.GetString("strStarted")+": ";
                 bStart.Text = locRM.GetString("strStart");
@@ -409,7 +409,7 @@ namespace SterilDisk
             {
            		// When bit 16384 is set the mission is shown as stopped. Any other flags value
            		// means a mission is armed or running, and the button switches to Stop.
-           		if ((sdm.flags & 16384) != 0)
+           		if ((sdm.flags & SterilDiskMission.ACQ_FLAG_STOPPED) != 0)
                 {
                     lStart.Text = locRM.GetString("strStarted")+": ";
                     bStart.Text = locRM.GetString("strStart");
@@ -417,15 +417,15 @@ namespace SterilDisk
                 }
                 else
                 {
-                    if ((sdm.flags & 8192) != 0)
+                    if ((sdm.flags & SterilDiskMission.ACQ_FLAG_MEMFULL) != 0)
                         lStatus.Text = locRM.GetString("strStatus")+": " + locRM.GetString("strMemoryFull");
                     else
                         if (sdm.start == UInt32.MaxValue)
                         {
-                            if ((sdm.flags & 2048) != 0)
+                            if ((sdm.flags & SterilDiskMission.ACQ_FLAG_MARKBIT) != 0)
                                 lStatus.Text = locRM.GetString("strStatus")+": " + locRM.GetString("strWaitingManualTriggger");
                             else
-                                if ((sdm.flags & 256) != 0 || (sdm.flags & 128) != 0)
+                                if ((sdm.flags & SterilDiskMission.ACQ_FLAG_START_ABOVE) != 0 || (sdm.flags & SterilDiskMission.ACQ_FLAG_START_BELOW) != 0)
                                     lStatus.Text = locRM.GetString("strStatus")+": " + locRM.GetString("strWaitingTemperature");
                                 else
                                     lStatus.Text = locRM.GetString("strStatus")+": ";
@@ -572,7 +572,7 @@ namespace SterilDisk
                             // more than 300 s is reported only for quartz devices whose mission is
                             // not stopped (bit 16384).
                             TimeSpan conn = SDD.currentMission.epoch.AddSeconds(SDD.currentMission.time) - DateTime.Now;
-                            if (SDD.IsQuarzed && ((SDD.currentMission.flags & 16384) == 0) && (Math.Abs(conn.TotalSeconds) > (double)300))
+                            if (SDD.IsQuarzed && ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_STOPPED) == 0) && (Math.Abs(conn.TotalSeconds) > (double)300))
                                 MessageBox.Show(locRM.GetString("strTimeSkew") + " " + conn.ToString(), locRM.GetString("strFailure"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                             RefreshStatus();
@@ -663,14 +663,14 @@ namespace SterilDisk
                     return;
                 }
 
-                if (sdm.flags == 0 || sdm.flags == 1024 || (sdm.flags & 16384) != 0)
+                if (sdm.flags == 0 || sdm.flags == SterilDiskMission.ACQ_FLAG_RADIO || (sdm.flags & SterilDiskMission.ACQ_FLAG_STOPPED) != 0)
                 {
                     if (!autostart)
                         F.tbNote.Text = SDD.E2note;
                     F.tbRNN.Text = SDD.E2address.ToString();
                     F.cEnableRadio.Checked = SterilDiskDevice.HasRadioFromSerial(SDD.serial);
                     F.cRadioOnly.Checked = !SterilDiskDevice.HasRadioFromSerial(SDD.serial);
-                    if (SDD.can_start_manually && (sdm.flags & 2048) != 0)
+                    if (SDD.can_start_manually && (sdm.flags & SterilDiskMission.ACQ_FLAG_MARKBIT) != 0)
                         F.cManualStart.Checked = true;
                     else
                         F.cManualStart.Checked = false;
@@ -699,21 +699,21 @@ namespace SterilDisk
                     // for its trigger.
                     sdm.flags = 0;
                     if (F.cEnableRadio.Checked)
-                        sdm.flags |= 1024;
+                        sdm.flags |= SterilDiskMission.ACQ_FLAG_RADIO;
                     if (F.cRadioOnly.Checked)
-                        sdm.flags |= 512;
+                        sdm.flags |= SterilDiskMission.ACQ_FLAG_ONLY_RADIO;
                     if (F.cManualStart.Enabled && F.cManualStart.Checked)
                     {
-                        sdm.flags |= 2048;
+                        sdm.flags |= SterilDiskMission.ACQ_FLAG_MARKBIT;
                         sdm.checkPeriod = 60;
                         sdm.start = UInt32.MaxValue;
                     }
                     if (F.cTemperatureStart.Enabled && F.cTemperatureStart.Checked)
                     {
                         if (SDD.sensorFromSerial(SDD.serial) == SterilDiskDevice.SENSOR.PT)
-                            sdm.flags |= 256;
+                            sdm.flags |= SterilDiskMission.ACQ_FLAG_START_ABOVE;
                         else
-                            sdm.flags |= 128;
+                            sdm.flags |= SterilDiskMission.ACQ_FLAG_START_BELOW;
                         sdm.checkPeriod = 60;
                         double dbl = double.Parse(F.tbStartTemperatue.Text);
                         // The entered start temperature is converted to Celsius before counts are
@@ -737,7 +737,7 @@ namespace SterilDisk
                     // With a trigger start there is no known start offset, so Stop is passed as it
                     // stands. With a timed start, stop is start plus the duration. UInt32.MaxValue
                     // on either side leaves the stop open.
-                    if ((sdm.flags & (256 | 128 | 2048)) != 0)
+                    if ((sdm.flags & (SterilDiskMission.ACQ_FLAG_START_ABOVE | SterilDiskMission.ACQ_FLAG_START_BELOW | SterilDiskMission.ACQ_FLAG_MARKBIT)) != 0)
                     {
                         sdm.stop = F.Stop;
                     }
