@@ -723,7 +723,7 @@ namespace SterilDisk
 
                         // Models with bit 1024 set store the trigger as a TinyPositiveFloat
                         // encoding of the counts. The others take the counts cast to UInt16.
-                        if ((SDD.model & 1024) == 1024)
+                        if ((SDD.model & SterilDiskDevice.FLOAT_COUNT) == SterilDiskDevice.FLOAT_COUNT)
                             sdm.checkTrigger = new ZalnoTec.TinyPositiveFloat(SDD.celsiusToCounts(dbl)).value;
                         else
                             sdm.checkTrigger = (UInt16)SDD.celsiusToCounts(dbl);
@@ -1005,7 +1005,7 @@ namespace SterilDisk
 	                SDR.value = r.value;
 
 	                float curTemp = SDR.value;
-                    if ((SDD.model & 1024) == 1024)
+                    if ((SDD.model & SterilDiskDevice.FLOAT_COUNT) == SterilDiskDevice.FLOAT_COUNT)
                         curTemp = (float) new ZalnoTec.TinyPositiveFloat(SDR.value);
 	                String text=curTemp.ToString();
 	                // Extra 16-bit words in the reply go into the tooltip. The word at byte 4 is a
