@@ -1207,7 +1207,7 @@ namespace SterilDisk
                             MB_delegateDownload.BeginInvoke(new AsyncCallback(MB_downloadTerminated), null);
                             while (!MB_CanShowData) Application.DoEvents();
                             if (MB_downloadException != null) Error_Show(MB_downloadException.ToString());
-                            fAnalysis D = new fAnalysis((ZalnoTec.TEMPMODE)(SDS.TempMode == 0 ? 0 : 1), SDS.F0z, SDS.F0n, SDS.F0Min, SDS.PH1, SDS.PH2, SDS.PH3);
+                            fAnalysis D = new fAnalysis(SDS.TempMode == 0 ? ZalnoTec.TEMPMODE.CELSIUS : ZalnoTec.TEMPMODE.FAHRENHEIT, SDS.F0z, SDS.F0n, SDS.F0Min, SDS.PH1, SDS.PH2, SDS.PH3);
                             D.SDA = new SterilDiskAnalysis(SterilDiskAnalysis.AnalysisType.TIME);
                             foreach(String name in MB_missions)
                             {
@@ -1227,7 +1227,7 @@ namespace SterilDisk
                             if (!downloadDone)
                                 Error_Show(downloadException == null ? locRM.GetString("strFailure") : downloadException.ToString());
                             else
-                                new fData(SDD, (ZalnoTec.TEMPMODE)(SDS.TempMode == 0 ? 0 : 1), SDS.ExportPath, SDS.PrintTable, SDS.F0z, SDS.F0n, SDS.DataPath, SDS.PH1, SDS.PH2, SDS.PH3, SDS.F0Min, this.BRAW, true).ShowDialog();
+                                new fData(SDD, SDS.TempMode == 0 ? ZalnoTec.TEMPMODE.CELSIUS : ZalnoTec.TEMPMODE.FAHRENHEIT, SDS.ExportPath, SDS.PrintTable, SDS.F0z, SDS.F0n, SDS.DataPath, SDS.PH1, SDS.PH2, SDS.PH3, SDS.F0Min, this.BRAW, true).ShowDialog();
                         }
                     }
                 }
@@ -1239,7 +1239,7 @@ namespace SterilDisk
                     if (!downloadDone)
                         Error_Show(downloadException == null ? locRM.GetString("strFailure") : downloadException.ToString());
                     else
-                        new fData(SDD, (ZalnoTec.TEMPMODE)(SDS.TempMode == 0 ? 0 : 1), SDS.ExportPath, SDS.PrintTable, SDS.F0z, SDS.F0n, SDS.DataPath, SDS.PH1, SDS.PH2, SDS.PH3, SDS.F0Min, this.BRAW, true).ShowDialog();
+                        new fData(SDD, SDS.TempMode == 0 ? ZalnoTec.TEMPMODE.CELSIUS : ZalnoTec.TEMPMODE.FAHRENHEIT, SDS.ExportPath, SDS.PrintTable, SDS.F0z, SDS.F0n, SDS.DataPath, SDS.PH1, SDS.PH2, SDS.PH3, SDS.F0Min, this.BRAW, true).ShowDialog();
                 }
 
                 bConnect.Enabled=true;
