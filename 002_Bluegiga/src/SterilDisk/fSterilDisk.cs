@@ -572,7 +572,7 @@ namespace SterilDisk
                             // more than 300 s is reported only for quartz devices whose mission is
                             // not stopped (bit 16384).
                             TimeSpan conn = SDD.currentMission.epoch.AddSeconds(SDD.currentMission.time) - DateTime.Now;
-                            if (SDD.IsQuarzed && ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_STOPPED) == 0) && (Math.Abs(conn.TotalSeconds) > (double)300))
+                            if (SDD.IsQuarzed && ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_STOPPED) == 0) && (Math.Abs(conn.TotalSeconds) > 300))
                                 MessageBox.Show(locRM.GetString("strTimeSkew") + " " + conn.ToString(), locRM.GetString("strFailure"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                             RefreshStatus();
@@ -983,7 +983,7 @@ namespace SterilDisk
                 refreshrequest = false;
             }
             // This value is not used below.
-            TimeSpan ts = ((TimeSpan)(DateTime.Now - LastAction));
+            TimeSpan ts = DateTime.Now - LastAction;
             // The check runs after the refresh request is handled, so a pending refresh is still
             // applied while polling is paused by NoTimer or the hidden panel.
             if (!tGetTemp.Enabled || !pTemp.Visible || NoTimer) return;
