@@ -643,8 +643,6 @@ namespace SterilDisk
         bool refreshrequest=false;
         private void bStart_Click(object sender, EventArgs e)
         {
-            SolnoRel.error ex;
-            
             LastAction = DateTime.Now;
             bool autostart = false;
             fStart F=new fStart(SDD.serial);
@@ -658,8 +656,7 @@ namespace SterilDisk
                 }
                 catch (SolnoRel.error ex1)
                 {
-                    ex=ex1;
-                    Error_Show(ex.ToString());
+                    Error_Show(ex1.ToString());
                     return;
                 }
 
@@ -860,8 +857,7 @@ namespace SterilDisk
                             }
                             catch (SolnoRel.error ex1)
                             {
-                                ex=ex1;
-                                Error_Show(ex.ToString());
+                                Error_Show(ex1.ToString());
                             }
                             try
                             {
@@ -965,8 +961,7 @@ namespace SterilDisk
                         }
                         catch (SolnoRel.error ex1)
                         {
-                            ex =ex1;
-                            Error_Show(ex.ToString());
+                            Error_Show(ex1.ToString());
                         }
                     }
                 }
