@@ -654,9 +654,9 @@ namespace SterilDisk
                 try {
                     SDD.getMission(sdm);
                 }
-                catch (SolnoRel.error ex1)
+                catch (SolnoRel.error ex)
                 {
-                    Error_Show(ex1.ToString());
+                    Error_Show(ex.ToString());
                     return;
                 }
 
@@ -855,9 +855,9 @@ namespace SterilDisk
                                 SDD.startMission(sdm);
                                 (new RecoverLog()).put(SDD.serial, sdm.epoch.AddSeconds(sdm.start), sdm.period);
                             }
-                            catch (SolnoRel.error ex1)
+                            catch (SolnoRel.error ex)
                             {
-                                Error_Show(ex1.ToString());
+                                Error_Show(ex.ToString());
                             }
                             try
                             {
@@ -868,7 +868,7 @@ namespace SterilDisk
 
                             }
                             SDD.E2note = F.tbNote.Text;
-                            try { SDD.writeE2ROMUserArea(); } catch (SolnoRel.error ex1) { Error_Show(ex1.ToString()); }
+                            try { SDD.writeE2ROMUserArea(); } catch (SolnoRel.error ex) { Error_Show(ex.ToString()); }
 
                         }
                     }
@@ -959,9 +959,9 @@ namespace SterilDisk
                         {
                             SDD.stopMission();
                         }
-                        catch (SolnoRel.error ex1)
+                        catch (SolnoRel.error ex)
                         {
-                            Error_Show(ex1.ToString());
+                            Error_Show(ex.ToString());
                         }
                     }
                 }
