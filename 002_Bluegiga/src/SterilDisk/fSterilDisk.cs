@@ -1249,9 +1249,9 @@ namespace SterilDisk
 			else
 			{
 				Cursor=Cursors.WaitCursor;
-				fArchive f8=new fArchive(BRAW);
+				fArchive archive=new fArchive(BRAW);
 				Cursor=Cursors.Default;
-				if(f8.ShowDialog()==DialogResult.OK)
+				if(archive.ShowDialog()==DialogResult.OK)
 				{
 				}
 			}
