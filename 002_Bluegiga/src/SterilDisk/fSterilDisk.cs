@@ -571,9 +571,9 @@ namespace SterilDisk
                             // The device clock is the epoch plus its elapsed seconds. A skew of
                             // more than 300 s is reported only for quartz devices whose mission is
                             // not stopped (bit 16384).
-                            TimeSpan conn = SDD.currentMission.epoch.AddSeconds(SDD.currentMission.time) - DateTime.Now;
-                            if (SDD.IsQuarzed && ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_STOPPED) == 0) && (Math.Abs(conn.TotalSeconds) > 300))
-                                MessageBox.Show(locRM.GetString("strTimeSkew") + " " + conn.ToString(), locRM.GetString("strFailure"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            TimeSpan skew = SDD.currentMission.epoch.AddSeconds(SDD.currentMission.time) - DateTime.Now;
+                            if (SDD.IsQuarzed && ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_STOPPED) == 0) && (Math.Abs(skew.TotalSeconds) > 300))
+                                MessageBox.Show(locRM.GetString("strTimeSkew") + " " + skew.ToString(), locRM.GetString("strFailure"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                             RefreshStatus();
 
