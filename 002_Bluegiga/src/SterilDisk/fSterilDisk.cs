@@ -182,8 +182,7 @@ namespace SterilDisk
 
         private void fSterilDisk_DragDrop(object sender, DragEventArgs e)
         {
-            string[] FileList = null;
-            FileList = (string[])e.Data.GetData(DataFormats.FileDrop);
+            string[] FileList = (string[])e.Data.GetData(DataFormats.FileDrop);
             if ((FileList == null) || (FileList.Length != 1))
                 return;
 
@@ -207,9 +206,7 @@ namespace SterilDisk
             }
             else
             {
-                string[] FileList = null;
-
-                FileList = (string[])e.Data.GetData(DataFormats.FileDrop);
+                string[] FileList = (string[])e.Data.GetData(DataFormats.FileDrop);
                 if ((FileList.Length != 1) || !System.IO.Path.GetExtension(FileList[0]).ToLower().Equals(".dat"))
                 {
                     e.Effect = DragDropEffects.None;
@@ -225,8 +222,7 @@ namespace SterilDisk
             // of the data window.
             if (Control.ModifierKeys != Keys.Shift) return;
 
-            string[] FileList = null;
-            FileList = (string[])e.Data.GetData(DataFormats.FileDrop);
+            string[] FileList = (string[])e.Data.GetData(DataFormats.FileDrop);
             if ((FileList == null) || (FileList.Length != 1))
                 return;
             if (SDD.Load(FileList[0]))
@@ -250,9 +246,7 @@ namespace SterilDisk
             }
             else
             {
-                string[] FileList = null;
-
-                FileList = (string[])e.Data.GetData(DataFormats.FileDrop);
+                string[] FileList = (string[])e.Data.GetData(DataFormats.FileDrop);
                 if ((FileList.Length != 1) || !System.IO.Path.GetExtension(FileList[0]).ToLower().Equals(".dat"))
                 {
                     e.Effect = DragDropEffects.None;
