@@ -158,8 +158,7 @@ namespace SterilDisk
                     if (MessageBox.Show(locRM.GetString("strDelete"), locRM.GetString("strAsk"), MessageBoxButtons.YesNo) != DialogResult.Yes)
                         return;
                     Properties.Settings settings = new Properties.Settings();
-                    string sUFDN = settings.DataPath + "\\" + lbRadio.Items[lbRadio.SelectedIndex] + ".DRT";
-                    File.Delete(sUFDN);
+                    File.Delete(settings.DataPath + "\\" + lbRadio.Items[lbRadio.SelectedIndex] + ".DRT");
                     UpdateList();
                 }
         }
