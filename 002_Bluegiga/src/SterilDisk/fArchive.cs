@@ -33,8 +33,8 @@ namespace SterilDisk
             Properties.Settings settings = new Properties.Settings();
 
             ArchiveItems = new List<ArchiveItem>();
-            string[] strings = Directory.GetFiles(settings.DataPath, "*.DAT");
-            foreach (string s in strings)
+            string[] missionFiles = Directory.GetFiles(settings.DataPath, "*.DAT");
+            foreach (string s in missionFiles)
                 ArchiveItems.Add(new ArchiveItem(s, BRAW));
 
             ArchiveItem.ArchiveItemComparer comp = ArchiveItem.GetComparer();
@@ -51,12 +51,12 @@ namespace SterilDisk
             if (lbArchive.Items.Count > 0)
                 lbArchive.SelectedIndex = 0;
             
-            string[] strings2 = Directory.GetFiles(settings.DataPath, "*.DRT");
+            string[] radioFiles = Directory.GetFiles(settings.DataPath, "*.DRT");
 
             lbRadio.Items.Clear();
-            for (int i = 0; i < strings2.Length; i++)
+            for (int i = 0; i < radioFiles.Length; i++)
             {
-                lbRadio.Items.Add(Path.GetFileNameWithoutExtension(strings2[i]));
+                lbRadio.Items.Add(Path.GetFileNameWithoutExtension(radioFiles[i]));
             }
             if (lbRadio.Items.Count > 0)
                 lbRadio.SelectedIndex = 0;
