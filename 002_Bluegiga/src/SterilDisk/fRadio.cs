@@ -186,8 +186,7 @@ namespace SterilDisk
             string file = Path.Combine(ExportPath, Path.GetFileNameWithoutExtension(FileName) + ".csv");
             try
             {
-                List<string> lines = TableLines();
-                File.WriteAllLines(file, lines.ToArray());
+                File.WriteAllLines(file, TableLines().ToArray());
                 MessageBox.Show(file, locRM.GetString("strRadioReport"));
             }
             catch (Exception)
