@@ -122,7 +122,7 @@ namespace SterilDisk
             cMissionStarted.Checked = ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_STARTED) != 0);
             cMissionStopped.Checked = ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_STOPPED) != 0);
             cMissionMemFull.Checked = ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_MEMFULL) != 0);
-            cMissionManualStart.Checked = ((SDD.currentMission.flags & (1 << 11)) != 0);
+            cMissionManualStart.Checked = ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_MARKBIT) != 0);
             cMissionRadio.Checked = ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_RADIO) != 0);
             cMissionStartAbove.Checked = ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_START_ABOVE) != 0);
             cMissionStartBelow.Checked = ((SDD.currentMission.flags & SterilDiskMission.ACQ_FLAG_START_BELOW) != 0);

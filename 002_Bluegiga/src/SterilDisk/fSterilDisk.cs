@@ -684,9 +684,9 @@ namespace SterilDisk
                     else
                         sdm.start = 0;
 
-                    // The flags are rebuilt from scratch. 1024 enables radio, 512 is radio only,
-                    // 2048 is manual start, and 256 or 128 is temperature start, chosen by sensor
-                    // type. Both trigger modes set start to UInt32.MaxValue so the device waits
+                    // The flags are rebuilt from scratch. RADIO enables radio, ONLY_RADIO is radio
+                    // only, MARKBIT is manual start, and START_ABOVE or START_BELOW is temperature
+                    // start, chosen by sensor type. Both trigger modes set start to UInt32.MaxValue so the device waits
                     // for its trigger.
                     sdm.flags = 0;
                     if (F.cEnableRadio.Checked)
